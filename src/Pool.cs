@@ -1,0 +1,92 @@
+using UnityEngine;
+
+/// <summary>
+/// pool[i] and cache[i] are parallel: an object and its T component. An inactive object marks a
+/// free slot.
+/// </summary>
+internal class Pool<T>
+{
+
+    private GameObject[] pool;
+    private T[] cache;
+
+    internal int size { get; private set; }
+
+    internal void Clear()
+    {
+        for (var i = 0; i < pool.Length; i++)
+            pool[i].SetActive(false);
+    }
+
+    /// <summary>
+    /// Returns the first free index, or -1 when every object is active.
+    /// </summary>
+    internal int GetAvailable()
+    {
+
+        for (int i = 0; i < pool.Length; i++)
+            if (!pool[i].activeSelf)
+                return i;
+
+        return -1;
+    }
+
+    internal GameObject GameObject(int ix)
+    {
+        return pool[ix];
+    }
+
+    internal T CachedComponent(int ix)
+    {
+        return cache[ix];
+    }
+
+    /// <summary>
+    /// Grows the pool by size entries and copies the old ones over. New objects are placed far
+    /// below the scene, named name_index, and deactivated so GetAvailable sees them as free.
+    /// </summary>
+    internal void Amend(string name, GameObject prefab, Transform poolRoot)
+    {
+
+        var len = pool.Length;
+        var inc = size;
+
+        var temp = new GameObject[len + inc];
+
+        System.Array.Copy(pool, 0, temp, 0, len);
+
+        var prtTemp = new T[len + inc];
+
+        System.Array.Copy(cache, 0, prtTemp, 0, len);
+
+        for (int i = 0; i < inc; i++)
+        {
+
+            var ukn = UnityEngine.Object.Instantiate(prefab, new Vector3(0, -10000, 0), Quaternion.identity, poolRoot);
+
+            ukn.name = name + "_" + (i + len);
+
+            temp[i + len] = ukn;
+
+            ukn.SetActive(false);
+
+            prtTemp[i + len] = ukn.GetComponent<T>();
+        }
+
+        pool = temp;
+
+        cache = prtTemp;
+    }
+
+    internal int CountActive()
+    {
+
+        int r = 0;
+
+        for (int i = 0; i < pool.Length; i++)
+            if (pool[i].activeSelf)
+                r++;
+
+        return r;
+    }
+}
