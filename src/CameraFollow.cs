@@ -35,7 +35,7 @@ public class CameraFollow : MonoBehaviour
 	private Transform pivot;
 
 	// Token: 0x04000195 RID: 405
-	private Vector3 offset;
+	internal Vector3 offset;
 
 	// Token: 0x04000196 RID: 406
 	private Vector3 originalOffset;
@@ -48,6 +48,13 @@ public class CameraFollow : MonoBehaviour
 
 	// Token: 0x04000199 RID: 409
 	private GameObject obj;
+
+	// The layer that touches hit.
+	[SerializeField]
+	internal int touchMask;
+
+	// The transform the camera follows.
+	internal Transform target;
 
 	// Token: 0x0600038C RID: 908 RVA: 0x00411FBC File Offset: 0x00411FBC
 	private void Awake()
@@ -63,6 +70,7 @@ public class CameraFollow : MonoBehaviour
 	// Token: 0x0600038D RID: 909 RVA: 0x00411FEC File Offset: 0x00411FEC
 	private void LateUpdate()
 	{
+		this.Follow();
 	}
 
 	// Token: 0x0600038E RID: 910 RVA: 0x004123E0 File Offset: 0x004123E0
@@ -73,6 +81,11 @@ public class CameraFollow : MonoBehaviour
 	// Token: 0x0600038F RID: 911 RVA: 0x00411FF0 File Offset: 0x00411FF0
 	internal void Follow()
 	{
+		// Keeps the camera at the offset from its target.
+		if (this.target != null)
+		{
+			this.camTrans.position = this.target.position + this.offset;
+		}
 	}
 
 	// Token: 0x06000390 RID: 912 RVA: 0x004123E4 File Offset: 0x004123E4

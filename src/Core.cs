@@ -71,6 +71,7 @@ public class Core : MonoBehaviour
 	// Token: 0x060003AA RID: 938 RVA: 0x00412BB4 File Offset: 0x00412BB4
 	private void Start()
 	{
+		this.LoadData();
 	}
 
 	// Token: 0x060003AB RID: 939 RVA: 0x0041316C File Offset: 0x0041316C
@@ -91,6 +92,8 @@ public class Core : MonoBehaviour
 	// Token: 0x060003AE RID: 942 RVA: 0x00413178 File Offset: 0x00413178
 	internal void LoadData()
 	{
+		DataManager.Init();
+		DataManager.Load();
 	}
 
 	// Token: 0x060003AF RID: 943 RVA: 0x004131D0 File Offset: 0x004131D0
@@ -101,6 +104,8 @@ public class Core : MonoBehaviour
 	// Token: 0x060003B0 RID: 944 RVA: 0x004131C4 File Offset: 0x004131C4
 	internal void UpdateCoins()
 	{
+		float coins = (float)this.mainUI.saveData.Coins;
+		this.mainUI.UpdateCoins(coins, coins);
 	}
 
 	// Token: 0x060003B1 RID: 945 RVA: 0x004131CC File Offset: 0x004131CC
@@ -158,6 +163,7 @@ public class Core : MonoBehaviour
 	// Token: 0x060003B9 RID: 953 RVA: 0x00413494 File Offset: 0x00413494
 	internal void OnApplicationQuit()
 	{
+		DataManager.Save();
 	}
 
 	// Token: 0x060003BA RID: 954 RVA: 0x0041351C File Offset: 0x0041351C

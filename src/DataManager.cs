@@ -26,6 +26,7 @@ public static class DataManager
 	// Token: 0x060003C2 RID: 962 RVA: 0x00412DEC File Offset: 0x00412DEC
 	internal static void Init()
 	{
+		DataManager.savePath = Path.Combine(Application.persistentDataPath, DataManager.FileName);
 	}
 
 	// Token: 0x060003C3 RID: 963 RVA: 0x004132E0 File Offset: 0x004132E0
@@ -46,6 +47,10 @@ public static class DataManager
 				// reversing the order would produce a corrupt file.
 				using (GZipStream gzipStream = new GZipStream(fileStream, CompressionMode.Compress))
 				{
+					BinaryWriter binaryWriter = new BinaryWriter(gzipStream);
+					binaryWriter.Write(main.Version);
+					binaryWriter.Write(main.Coins);
+					binaryWriter.Flush();
 				}
 			}
 		}
@@ -68,6 +73,11 @@ public static class DataManager
 				{
 					using (GZipStream gzipStream = new GZipStream(fileStream, CompressionMode.Decompress))
 					{
+						BinaryReader binaryReader = new BinaryReader(gzipStream);
+						Main main = new Main();
+						main.Version = binaryReader.ReadString();
+						main.Coins = binaryReader.ReadInt32();
+						Main.cLevel.mainUI.saveData.Coins = main.Coins;
 					}
 				}
 				// Returning here skips the catch message, so that message only appears when

@@ -31,6 +31,18 @@ internal class DropNugget
 	// (set) Token: 0x060003C8 RID: 968 RVA: 0x004144B4 File Offset: 0x004144B4
 	internal Nugget nugget { get; private set; }
 
+	// Starts a drop of the nugget's image under trans, from p1 to p2, delay seconds from now.
+	internal DropNugget(Nugget nugget, Transform trans, Vector3 p1, Vector3 p2, float delay)
+	{
+		this.nugget = nugget;
+		this.trans = trans;
+		this.p1 = p1;
+		this.p2 = p2;
+		this.delay = delay;
+		this.time = Time.time;
+		this.running = true;
+	}
+
 	// Token: 0x060003CA RID: 970 RVA: 0x0041456C File Offset: 0x0041456C
 	internal bool Update(float deltaTime)
 	{
@@ -53,11 +65,11 @@ internal class DropNugget
 			this.nugget.Image.name = "nuggetImage" + UnityEngine.Random.Range(0, 9999).ToString();
 			this.nugget.Image.color = Color.white;
 			this.nugget.Image.GetComponent<RectTransform>().SetParent(Main.cLevel.mainUI.screenSpace);
-			// tm is first used as a random scale from 0.5 to 1.0, then reused as a random start
-			// phase from -40 to 40.
+			// tm is first used as a random scale from 0.5 to 1.0, then reset as the flight's phase,
+			// which starts from 0.
 			this.tm = UnityEngine.Random.Range(0f, 0.5f) + 0.5f;
 			this.nugget.Image.transform.localScale = new Vector3(this.tm, this.tm, 0f);
-			this.tm = UnityEngine.Random.Range(-40f, 40f);
+			this.tm = 0f;
 			this.nugget.Image.transform.SetParent(this.trans);
 			this.nugget.Image.transform.localPosition = new Vector3(this.p1.x, this.p1.y, 0f);
 			// The item is picked by weighted rarity, so rarer items drop less often.

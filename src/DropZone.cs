@@ -17,13 +17,8 @@ public class DropZone : MonoBehaviour
 			Debug.Log(other.transform.root.tag + "\nDrop Zone has wrong Layer");
 			return;
 		}
-		// Only a MonumentZone on the entering collider itself turns the drop zone on; other
-		// colliders pass with no effect.
-		MonumentZone component = other.GetComponent<MonumentZone>();
-		if (component != null)
-		{
-			component.ToggleDropzone(true);
-		}
+		// The zone's own monument turns its drop zone on.
+		this.monument.ToggleDropzone(true);
 	}
 
 	// Token: 0x060003CC RID: 972 RVA: 0x00414794 File Offset: 0x00414794
@@ -36,10 +31,6 @@ public class DropZone : MonoBehaviour
 			return;
 		}
 		// Turning the zone off on exit mirrors the enter handler.
-		MonumentZone component = other.GetComponent<MonumentZone>();
-		if (component != null)
-		{
-			component.ToggleDropzone(false);
-		}
+		this.monument.ToggleDropzone(false);
 	}
 }

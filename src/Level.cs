@@ -20,6 +20,10 @@ public class Level : MonoBehaviour
 
 	private void Awake()
 	{
+		Main.cLevel = this;
+		Level.tileCount = UnityEngine.Object.FindObjectsOfType<MapTile>(true).Length;
+		Level.unitCount = UnityEngine.Object.FindObjectsOfType<UnitController>(true).Length;
+		Level.monumentCount = UnityEngine.Object.FindObjectsOfType<MonumentZone>(true).Length;
 		Level.nuggets = new List<Nugget>();
 		// tiles and unlockable start as tileCount null slots so registration can assign by index
 		// instead of appending; an index at or beyond tileCount throws.
@@ -36,6 +40,10 @@ public class Level : MonoBehaviour
 		{
 			Level.units.Add(null);
 		}
+		for(int k = 0;k < Level.monumentCount;k++)
+		{
+			Level.monuments.Add(null);
+		}
 		this.fragmentList = new List<Level.Fragment>(0x100);
 		this.earnedCoins = 0;
 		Level.currentVendor = null;
@@ -43,7 +51,7 @@ public class Level : MonoBehaviour
 		this.camTrans = this.camera.transform;
 		// Half of the prefab collider's x extent, so a collider extent of 1.0 gives a radius of
 		// 0.5 * 0.5 = 0.25.
-		Level.nuggetRadius = this.nuggetPrefab.GetComponent<Nugget>().coll.bounds.extents.x * 0.5f;
+		Level.nuggetRadius = this.nuggetPrefab.GetComponent<Nugget>().collider.bounds.extents.x * 0.5f;
 	}
 
 	private void Update()
@@ -59,6 +67,13 @@ public class Level : MonoBehaviour
 			if (mapTile != null)
 			{
 				mapTile.UpdatePlayerDistance(this.player.transform.position);
+			}
+		}
+		for (int j = 0; j < Level.unitCount; j++)
+		{
+			if (Level.units[j] != null)
+			{
+				Level.units[j].Move(Time.deltaTime, null);
 			}
 		}
 		// Fragment processing switches off while more than 128 fragments are alive and back on
@@ -152,12 +167,12 @@ public class Level : MonoBehaviour
 			Nugget nugget = nuggets[i];
 			// A positive sell value turns the nugget into coins; zero or less collects it as
 			// vitality instead.
-			float num3 = this.player.SellValue(nugget.vitality);
+			float num3 = this.player.SellValue(nugget.value);
 			if (num3 > 0f)
 			{
 				if (effects)
 				{
-					nugget.Vanish(position, 0f, this.earnedCoins + 1.0f);
+					nugget.Vanish(position, 0f);
 				}
 				else
 				{
@@ -179,7 +194,7 @@ public class Level : MonoBehaviour
 				nugget.Collect(position, (float)num, true);
 				if (effects)
 				{
-					if (nugget.vitality == 0)
+					if (nugget.value == 0)
 					{
 						Quaternion rotation4;
 						// Zero-vitality nuggets pick one of two upward orientations at random so
@@ -218,8 +233,8 @@ public class Level : MonoBehaviour
 					}
 					else
 					{
-						string message = string.Format("<color=#ffff00>+{0}</color>", nugget.vitality);
-						Color messageColor = (nugget.vitality == 1) ? new Color(0.68f, 1f, 0.18f) : new Color(1f, 0.65f, 0f);
+						string message = string.Format("<color=#ffff00>+{0}</color>", nugget.value);
+						Color messageColor = (nugget.value == 1) ? new Color(0.68f, 1f, 0.18f) : new Color(1f, 0.65f, 0f);
 						MainUI.current.PopupMessage(V.WorldToScreen(this.camera, Vector3.zero, -1), message, messageColor);
 						Particle.Emit(15, Particle.SuperNugget, nugget.transform, new ParticleSettings
 						{
@@ -250,7 +265,7 @@ public class Level : MonoBehaviour
 				num++;
 			}
 			// Vitality from sold nuggets is added as well, not only from collected ones.
-			num2 += nugget.vitality;
+			num2 += nugget.value;
 		}
 		this.player.IncreaseVitality(num2);
 	}
@@ -286,7 +301,7 @@ public class Level : MonoBehaviour
 		// list has it.
 		for (int j = 0; j < Level.tileCount; j++)
 		{
-			MapTile mapTile2 = Level.unlockable[j];
+			MapTile mapTile2 = Level.unlockable[j] as MapTile;
 			if (mapTile2 != null && mapTile2.id == id)
 			{
 				return mapTile2;
@@ -313,7 +328,7 @@ public class Level : MonoBehaviour
 		for (int i = 0; i < Level.unitCount; i++)
 		{
 			UnitController unitController = Level.units[i];
-			if (unitController != null && unitController.data.id == id)
+			if (unitController != null && unitController.id == id)
 			{
 				return unitController;
 			}
@@ -323,11 +338,10 @@ public class Level : MonoBehaviour
 
 	internal static string FragmentName()
 	{
-		// The counter is not used in the name, so every call within the same month returns the
-		// same name.
+		// The counter makes every call give a new name.
 		Level.fragmentId++;
 		DateTime now = DateTime.Now;
-		return now.Year.ToString() + "-" + now.Month.ToString() + ".fl";
+		return now.Year.ToString() + "-" + now.Month.ToString() + "-" + Level.fragmentId.ToString() + ".fl";
 	}
 
 	internal static void RegisterNugget(Nugget nugget)
@@ -340,8 +354,8 @@ public class Level : MonoBehaviour
 	{
 		Level.nuggets.Remove(nugget);
 		nugget.registered = false;
-		// parentTile must be set before this call, or the removal throws.
-		nugget.parentTile.treeList.Remove(nugget);
+		// The nugget's tile must be set before this call, or the removal throws.
+		nugget.tile.treeList.Remove(nugget);
 	}
 
 	internal static void RegisterTile(MapTile tile)
@@ -360,13 +374,14 @@ public class Level : MonoBehaviour
 	internal static void UnregisterTile(MapTile tile)
 	{
 		int id = tile.id;
-		// Unlockable tiles are cleared from the unlockable list by the same id they hold in tiles.
+		// Unlockable tiles are cleared from the unlockable list by the unlockableId they were
+		// registered under.
 		if (!tile.IsUnlockable())
 		{
 			Level.tiles[id] = null;
 			return;
 		}
-		Level.unlockable[id] = null;
+		Level.unlockable[tile.unlockableId] = null;
 	}
 
 	internal static void RegisterUnlockableTile(UnlockableTile tile)
@@ -397,7 +412,7 @@ public class Level : MonoBehaviour
 
 	internal static void RegisterUnit(UnitController unit)
 	{
-		int id = unit.data.id;
+		int id = unit.id;
 		if (Level.units[id] != null)
 		{
 			Debug.LogError("Unit " + id + " got overwritten!");
@@ -407,7 +422,7 @@ public class Level : MonoBehaviour
 
 	internal static void UnregisterUnit(UnitController unit)
 	{
-		Level.units[unit.data.id] = null;
+		Level.units[unit.id] = null;
 	}
 
 	internal void InitializeWithoutFile()
@@ -468,6 +483,19 @@ public class Level : MonoBehaviour
 
 	internal static VendorWindow currentVendor;
 
+	internal MainUI mainUI
+	{
+		get
+		{
+			return MainUI.current;
+		}
+	}
+
+	/// <summary>
+	/// The weights by which MainUI's ItemLocList items are picked for a dropped nugget.
+	/// </summary>
+	internal static float[] itemRarities = new float[] { 1f };
+
 	internal int earnedCoins;
 
 	internal int playerTile;
@@ -501,7 +529,7 @@ public class Level : MonoBehaviour
 	private static int monumentCount;
 
 	[Serializable]
-	private class DataFile
+	internal class DataFile
 	{
 		internal int levelIndex;
 

@@ -28,6 +28,8 @@ public class MainUI : MonoBehaviour
 
 	internal void Reset()
 	{
+		this.messagePool.Clear();
+		this.KillPulse();
 	}
 
 	internal void UpdateCoins(float oc, float nc)
@@ -47,7 +49,7 @@ public class MainUI : MonoBehaviour
 		if (!this.messagePool.low)
 		{
 			PopUpMessage popUpMessage = this.messagePool.Pop();
-			popUpMessage.Launch(new Vector2(pos.x, pos.y), txt, color);
+			popUpMessage.SetValue(new Vector2(pos.x, pos.y), txt, color);
 		}
 	}
 
@@ -94,4 +96,32 @@ public class MainUI : MonoBehaviour
 	private GameObject obj;
 
 	private Pool<PopUpMessage> messagePool;
+
+	internal SaveData saveData
+	{
+		get
+		{
+			return SurvivalBear.UI.UserData.Instance;
+		}
+	}
+
+	[SerializeField]
+	[Header("MainUI - Items")]
+	internal Image ItemImage;
+
+	[SerializeField]
+	internal Transform screenSpace;
+
+	[SerializeField]
+	internal ItemLoc[] ItemLocList;
+
+	[SerializeField]
+	internal MainUI.Sfx sfx;
+
+	[Serializable]
+	internal class Sfx
+	{
+		[SerializeField]
+		internal AudioClip Recruit;
+	}
 }

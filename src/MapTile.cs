@@ -90,6 +90,11 @@ public class MapTile : UnlockableTile {
 	/// </summary>
 	internal float     floorLevel     => 0.0f;
 	private float     depth;
+	internal float    playerDistance { get; private set; }
+	/// <summary>
+	/// The nuggets the tile holds.
+	/// </summary>
+	internal List<Nugget> treeList = new List<Nugget>();
 
 	private bool                   enableLadder;
 	private PitMeshData            pitData;
@@ -118,9 +123,48 @@ public class MapTile : UnlockableTile {
 	}
 
 	protected void OnEnable() {
+		if (IsUnlockable())
+			Level.RegisterUnlockableTile(this);
+		else
+			Level.RegisterTile(this);
 	}
 
 	protected void OnDisable() {
+		Level.UnregisterTile(this);
+	}
+
+	/// <summary>
+	/// Finds the nuggets the tile holds in its nugget container.
+	/// </summary>
+	internal void Find() {
+		treeList.Clear();
+		if (nuggetContainer != null)
+			treeList.AddRange(nuggetContainer.GetComponentsInChildren<Nugget>());
+		foreach (Nugget nugget in treeList)
+			nugget.tile = this;
+		Debug.Log("Tile " + id + " found " + treeList.Count + " nuggets");
+	}
+
+	/// <summary>
+	/// Horizontal distance from the tile to the player, as Level hands it on each frame.
+	/// </summary>
+	internal void UpdatePlayerDistance(Vector3 playerPosition) {
+		Vector3 delta = playerPosition - transform.position;
+		delta.y = 0f;
+		playerDistance = delta.magnitude;
+	}
+
+	/// <summary>
+	/// Takes a dug piece's nuggets into this tile, in the colour of the layer they came from.
+	/// </summary>
+	internal void Process(Color color, List<Nugget> nuggets, Transform piece, int playerTile) {
+		foreach (Nugget nugget in nuggets) {
+			MeshRenderer nuggetRenderer = nugget.GetComponentInChildren<MeshRenderer>();
+			if (nuggetRenderer != null)
+				nuggetRenderer.material.color = color;
+			nugget.tile = this;
+			treeList.Add(nugget);
+		}
 	}
 
 	protected override void Unlocked() {

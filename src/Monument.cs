@@ -17,9 +17,18 @@ public class MonumentZone : UnlockableTile {
     }
 
     private void OnEnable() {
+        Level.RegisterMonument(this);
     }
 
     private void OnDisable() {
+        Level.UnregisterMonument(this);
+    }
+
+    /// <summary>
+    /// Shows the monument's fill progress while the player stands in its drop zone.
+    /// </summary>
+    internal void ToggleDropzone(bool on) {
+        canvas.gameObject.SetActive(on);
     }
 
     private void Voxelize(Transform shape) {
@@ -163,6 +172,10 @@ public class Nugget : MonoBehaviour {
     private MeshRenderer cashRenderer;
 
     internal int stackOrder;
+    internal int id;
+    internal bool registered;
+    internal UnityEngine.UI.Image Image { get; set; }
+    internal ItemLoc Item { get; set; }
     private Color originalColor;
     
     private Color begin;
@@ -172,7 +185,7 @@ public class Nugget : MonoBehaviour {
     private Material cashMaterial;
     private MapLayer layer;
     private UnitController unit;
-    private MapTile tile;
+    internal MapTile tile;
     private int monumentId;
     private int destructableId;
     private bool collectable;
@@ -194,7 +207,14 @@ public class Nugget : MonoBehaviour {
     internal void Flash() {
     }
 
+    /// <summary>
+    /// The nugget takes its value from the tile it lies in.
+    /// </summary>
     internal void Initialize(MapTile mtile, MapLayer mlayer, int id) {
+        tile = mtile;
+        layer = mlayer;
+        destructableId = id;
+        value = mtile.nuggetValue;
     }
 
     internal void VirtualCollect(UnitController un, Color color) {
@@ -214,7 +234,34 @@ public class Nugget : MonoBehaviour {
     internal void DelayedCollectable() {
     }
 
+    /// <summary>
+    /// Waits dly seconds, moves to point over vanishTime, and is destroyed vanishExtraTime later.
+    /// </summary>
     internal void Vanish(Vector3 point, float dly) {
+        StartCoroutine(VanishTo(point, dly));
+    }
+
+    private IEnumerator VanishTo(Vector3 point, float dly) {
+        float start = Time.time + dly;
+        Vector3 from = transform.position;
+        while (Time.time < start + vanishTime) {
+            transform.position = Vector3.Lerp(from, point, Mathf.Clamp01((Time.time - start) / vanishTime));
+            yield return null;
+        }
+        transform.position = point;
+        yield return new WaitForSeconds(vanishExtraTime);
+        UnityEngine.Object.Destroy(gameObject);
+    }
+
+    /// <summary>
+    /// Collected nuggets are taken to point one after another, order flashTime apart, and vanish
+    /// there when vanish is set.
+    /// </summary>
+    internal void Collect(Vector3 point, float order, bool vanish) {
+        collected = true;
+        if (vanish) {
+            Vanish(point, order * flashTime);
+        }
     }
 
     internal void Destroy() {

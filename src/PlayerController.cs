@@ -34,6 +34,46 @@ public class PlayerController : UnitController
     private float stepDirection;
     private Vector2 screenPosition;
 
+    [Header("Movement")]
+    [SerializeField]
+    private Transform centerOfAttraction;
+    [SerializeField]
+    private float mouseSensitivity;
+    [SerializeField]
+    private int maxVitality;
+
+    private Rigidbody rb;
+    private Vector2 camRotation;
+    private Vector2 camVelocity;
+    private bool inputPressed;
+    private bool grounded;
+    private bool move;
+    private float boostSpeed;
+    private Vector3 velocity;
+    private Vector3 lastPosition;
+    private AnimationController manimator;
+    private RaceProgression raceProgression;
+
+    private bool stop => IsLocked || IsDigging;
+    internal bool IsLocked { get; set; }
+    internal bool IsDigging { get; set; }
+    internal bool IsBoosted { get; set; }
+
+    internal int vitality;
+    internal int mineDepth;
+    internal Vector3 frameDelta;
+    internal PlayerState state = new PlayerState();
+
+    /// <summary>
+    /// The player's progress and the game's one coin balance.
+    /// </summary>
+    internal class PlayerState
+    {
+        internal int coins;
+        internal int level;
+        internal int nuggets;
+    }
+
     /// <summary>
     /// Caches the rigidbody, seeds the camera yaw and pitch from the current rotation, and finds
     /// the camera rig. Camera.main must sit under a parent that has a CameraFollow component.
@@ -79,6 +119,7 @@ public class PlayerController : UnitController
 
     protected void OnEnable()
     {
+        base.OnEnable();
 
         // A new InputController is created on every enable, and the touch handlers are detached
         // again in OnDisable.
@@ -95,6 +136,7 @@ public class PlayerController : UnitController
         input.Player.Touch.canceled -= TouchOff;
 
         InputController.track -= OnTrack;
+        base.OnDisable();
 
     }
 
@@ -198,6 +240,108 @@ public class PlayerController : UnitController
     internal void RecoverFocus()
     {
         camFollower.target = transform;
+    }
+
+    private void InitUnit()
+    {
+        trans = transform;
+        body = rb;
+        manimator = new AnimationController(animator);
+        raceProgression = new RaceProgression();
+    }
+
+    private void InitStates()
+    {
+        IsLocked = false;
+        IsDigging = false;
+        move = false;
+        PlayAnimation(AnimationController.Animations.Idle);
+    }
+
+    /// <summary>
+    /// The touch's offset from the screen centre, in screen heights.
+    /// </summary>
+    private Vector2 GetInputVector(Vector2 position)
+    {
+        return (position - new Vector2(Screen.width, Screen.height) * 0.5f) / Screen.height;
+    }
+
+    /// <summary>
+    /// Pulls the player along its heading while the touch is held, and holds it still otherwise.
+    /// </summary>
+    private void Magnetism(float deltaTime)
+    {
+        velocity = (inputPressed && !stop) ? newDirection * (walkSpeed + boostSpeed) : Vector3.zero;
+    }
+
+    /// <summary>
+    /// Turns the player to its heading, eases the camera pivot back to its place and keeps the
+    /// frame's movement.
+    /// </summary>
+    private void Pivot()
+    {
+        if (move)
+            transform.rotation = Quaternion.LookRotation(newDirection);
+        pivot.localPosition = Vector3.Lerp(pivot.localPosition, pivotPosition, Mathf.Clamp01(Time.deltaTime / pivotShiftTime));
+        frameDelta = transform.position - lastPosition;
+        lastPosition = transform.position;
+    }
+
+    private void PlayAnimation(AnimationController.Animations animation)
+    {
+        manimator.Play(animation);
+    }
+
+    /// <summary>
+    /// The running sound loops while the player runs; any other animation stops it.
+    /// </summary>
+    private void PlaySound(AnimationController.Animations animation, bool loop)
+    {
+        AudioSource source = GetComponent<AudioSource>();
+        if (source == null)
+            return;
+        source.loop = loop;
+        if (animation == AnimationController.Animations.Running)
+            source.Play();
+        else
+            source.Stop();
+    }
+
+    private void OnTrack()
+    {
+    }
+
+    /// <summary>
+    /// A nugget sells for its value once the player's vitality is full; until then it is worth
+    /// nothing in coins and is taken as vitality.
+    /// </summary>
+    internal float SellValue(int value)
+    {
+        return vitality >= maxVitality ? value : 0f;
+    }
+
+    internal void IncreaseVitality(int amount)
+    {
+        vitality = Mathf.Min(maxVitality, vitality + amount);
+    }
+
+    /// <summary>
+    /// A new game: level, nuggets and vitality start over; the coins are the coin file's.
+    /// </summary>
+    internal void ResetToDefaults()
+    {
+        state.level = 0;
+        state.nuggets = 0;
+        vitality = 0;
+    }
+
+    /// <summary>
+    /// Takes the level and nuggets of the level file just read.
+    /// </summary>
+    internal void ResetToSave()
+    {
+        state.level = SaveLoad.gameData.playerLevel;
+        state.nuggets = SaveLoad.gameData.nuggetCount;
     }
 
     /// <summary>

@@ -33,8 +33,8 @@ internal class Polygon
             return true;
         }
 
-        // Vector3 == allows a tiny tolerance. An edge joined by its p2 is stored without swapping
-        // p1 and p2.
+        // Vector3 == allows a tiny tolerance. An edge is stored turned round where needed, so that
+        // every stored line runs from begin toward end.
         if (p1 == end)
         {
             lines.Add(edge);
@@ -44,6 +44,9 @@ internal class Polygon
 
         if (p1 == begin)
         {
+            edge.p1 = p2;
+            edge.p2 = p1;
+            edge.Update();
             lines.Insert(0, edge);
             begin = p2;
             return true;
@@ -51,6 +54,9 @@ internal class Polygon
 
         if (p2 == end)
         {
+            edge.p1 = p2;
+            edge.p2 = p1;
+            edge.Update();
             lines.Add(edge);
             end = p1;
             return true;

@@ -12,6 +12,43 @@ internal class Pool<T>
 
     internal int size { get; private set; }
 
+    /// <summary>
+    /// An empty pool that grows by size entries when amended.
+    /// </summary>
+    internal Pool(int size)
+    {
+        this.size = size;
+        pool = new GameObject[0];
+        cache = new T[0];
+    }
+
+    /// <summary>
+    /// True when no slot is free.
+    /// </summary>
+    internal bool low => GetAvailable() < 0;
+
+    /// <summary>
+    /// Adds an item as a new slot; an IPoolItemInitialize item readies itself as a free one.
+    /// </summary>
+    internal void Push(T item)
+    {
+        var len = pool.Length;
+        System.Array.Resize(ref pool, len + 1);
+        System.Array.Resize(ref cache, len + 1);
+        pool[len] = ((Component)(object)item).gameObject;
+        cache[len] = item;
+        (item as IPoolItemInitialize)?.Initialize();
+    }
+
+    /// <summary>
+    /// Returns the item of the first free slot, or default when none is free.
+    /// </summary>
+    internal T Pop()
+    {
+        int ix = GetAvailable();
+        return ix < 0 ? default(T) : cache[ix];
+    }
+
     internal void Clear()
     {
         for (var i = 0; i < pool.Length; i++)

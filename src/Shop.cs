@@ -63,16 +63,18 @@ public class Purchasable : MonoBehaviour
 
     private void Pay()
     {
-        int debt = tile.Debt;
+        int debt = tile.debt;
 
         int ndebt = UserData.Instance.Coins;
 
         if (ndebt == 0)
             return;
 
-        // Having more coins than the debt unlocks the tile at once, with no countdown.
+        // Having more coins than the debt pays the debt from them and unlocks the tile at once,
+        // with no countdown.
         if (debt < ndebt)
         {
+            UserData.Instance.Coins = ndebt - debt;
             tile.Unlock();
             gameObject.SetActive(false);
             return;
@@ -81,7 +83,7 @@ public class Purchasable : MonoBehaviour
         // All coins go toward the debt. With debt 50 and 20 coins, the counter runs from 50 to 30
         // over updateTime, and the tile unlocks at the end only if the debt reached zero.
         UserData.Instance.Coins = 0;
-        tile.Pays(ndebt);
+        tile.Pay(ndebt);
 
         var coins = BusinessController.Coins();
 
@@ -90,7 +92,7 @@ public class Purchasable : MonoBehaviour
 
             price.text = (debt - Mathf.FloorToInt(ndebt * t)).ToString();
 
-            if (t >= 1f && tile.Debt <= 0)
+            if (t >= 1f && tile.debt <= 0)
             {
                 tile.Unlock();
                 gameObject.SetActive(false);

@@ -276,11 +276,11 @@ public abstract class UnitController : Unlockable
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000504")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x509454", Offset = "0x509454", VA = "0x509454")]
-    protected void OnEnable() { }
+    protected void OnEnable() { Level.RegisterUnit(this); }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000505")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50945C", Offset = "0x50945C", VA = "0x50945C")]
-    protected void OnDisable() { }
+    protected void OnDisable() { Level.UnregisterUnit(this); }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000506")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x509464", Offset = "0x509464", VA = "0x509464")]

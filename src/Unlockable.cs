@@ -50,14 +50,12 @@ public abstract class Unlockable : UnityEngine.MonoBehaviour
     internal int debt
     {
         // debt is read-only with no setter, so it can only change through the fields it is
-        // computed from.
+        // computed from: what is still owed of the cost.
         [Il2CppDummyDll.TokenAttribute(Token = "0x600052C")]
         [Il2CppDummyDll.AddressAttribute(RVA = "0x50BD3C", Offset = "0x50BD3C", VA = "0x50BD3C")]
         get
         {
-            int a;
-            a = default(int);
-            return a;
+            return cost - payed;
         }
     }
     
@@ -70,9 +68,7 @@ public abstract class Unlockable : UnityEngine.MonoBehaviour
         [Il2CppDummyDll.AddressAttribute(RVA = "0x50BD4C", Offset = "0x50BD4C", VA = "0x50BD4C")]
         get
         {
-            int a;
-            a = default(int);
-            return a;
+            return priceModel.GetPrice(basePrice, level);
         }
     }
     
@@ -83,7 +79,7 @@ public abstract class Unlockable : UnityEngine.MonoBehaviour
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x600052E")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50BD80", Offset = "0x50BD80", VA = "0x50BD80")]
-    internal void Pay(int amount) { }
+    internal void Pay(int amount) { payed += amount; }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x600052F")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50BD9C", Offset = "0x50BD9C", VA = "0x50BD9C", Slot = "4")]

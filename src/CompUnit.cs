@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// What a unit of the company carries and pays with. Coins are the one balance, the player's.
+/// </summary>
+public class CompUnit : MonoBehaviour
+{
+	internal int Coins
+	{
+		get
+		{
+			return Main.cLevel.player.state.coins;
+		}
+		set
+		{
+			Main.cLevel.player.state.coins = value;
+		}
+	}
+
+	/// <summary>
+	/// Shows the coins the unit now has.
+	/// </summary>
+	internal void UpdateAmount()
+	{
+		MainUI.current.UpdateCoins((float)this.Coins, (float)this.Coins);
+	}
+
+	internal List<GameObject> things = new List<GameObject>();
+}

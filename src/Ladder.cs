@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The ladder of a map tile's pit.
+/// </summary>
+public class Ladder : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The mesh data of a pit's ladder.
+/// </summary>
+internal class LadderMeshData
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// A piece of a layer that can be dug away.
+/// </summary>
+public class MapDestructable : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The mesh data of a pit or its back wall.
+/// </summary>
+internal class PitMeshData
+{
+}

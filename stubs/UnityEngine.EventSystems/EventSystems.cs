@@ -1,0 +1,48 @@
+// Stand-in for Unity's uGUI event system (com.unity.ugui, not here): pointer data and the handler interfaces; the host calls the handlers itself.
+namespace UnityEngine.EventSystems
+{
+    /// <summary>The scene's event system; nothing is dispatched, it only exists to be referenced.</summary>
+    public class EventSystem : MonoBehaviour
+    {
+        public static EventSystem current { get; set; }
+    }
+
+    public abstract class AbstractEventData
+    {
+        public bool used { get; private set; }
+        public virtual void Use() => used = true;
+        public virtual void Reset() => used = false;
+    }
+
+    public class BaseEventData : AbstractEventData
+    {
+        public BaseEventData(EventSystem eventSystem) { }
+        public GameObject selectedObject { get; set; }
+    }
+
+    /// <summary>One pointer (mouse or finger) event, in screen pixels.</summary>
+    public class PointerEventData : BaseEventData
+    {
+        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
+
+        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+
+        public int pointerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 delta { get; set; }
+        public Vector2 pressPosition { get; set; }
+        public InputButton button { get; set; }
+        public int clickCount { get; set; }
+        public bool dragging { get; set; }
+    }
+
+    public interface IEventSystemHandler { }
+    public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
+    public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
+    public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
+    public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
+    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
+    public interface IBeginDragHandler : IEventSystemHandler { void OnBeginDrag(PointerEventData eventData); }
+    public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
+    public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
+}
