@@ -75,6 +75,7 @@ public class Purchasable : MonoBehaviour
         if (debt < ndebt)
         {
             UserData.Instance.Coins = ndebt - debt;
+            tile.Pay(debt);
             tile.Unlock();
             gameObject.SetActive(false);
             return;

@@ -4,42 +4,29 @@ using UnityEngine;
 /// <summary>A kind of particle. Emit draws nothing; it adds the count to <see cref="emitted"/>.</summary>
 public class Particle
 {
-    public enum Ease { Linear, EaseInSine, EaseOutSine, EaseInOutSine }
+    public enum Ease { EaseOutSine }
 
     /// <summary>The gold burst of a collected nugget.</summary>
-    public static readonly Particle SuperNugget = new Particle("SuperNugget");
+    public static readonly Particle SuperNugget = new Particle();
 
     /// <summary>Host side (this stand-in's own addition): total particles emitted so far; the host may reset it to 0.</summary>
     public static int emitted;
 
-    public readonly string name;
-
-    private Particle(string name) { this.name = name; }
+    private Particle() { }
 
     public static void Emit(int count, Particle particle, Transform origin, ParticleSettings settings, Mover mover)
     {
         emitted += count;
     }
 
-    /// <summary>Makes the mover the emitted particles would follow; it only holds its arguments.</summary>
+    /// <summary>Makes the mover the emitted particles would follow; nothing reads its arguments.</summary>
     public static Mover MoveToRandomEase(Vector3 randomOffset, float startTime, float duration, Vector3 target, float targetRadius, float order, Ease ease)
     {
-        return new Mover(randomOffset, startTime, duration, target, targetRadius, order, ease);
+        return new Mover();
     }
 
-    /// <summary>How particles would travel to a target: the arguments of MoveToRandomEase, kept as given.</summary>
-    public class Mover
-    {
-        public readonly Vector3 randomOffset, target;
-        public readonly float startTime, duration, targetRadius, order;
-        public readonly Ease ease;
-
-        public Mover(Vector3 randomOffset, float startTime, float duration, Vector3 target, float targetRadius, float order, Ease ease)
-        {
-            this.randomOffset = randomOffset; this.startTime = startTime; this.duration = duration;
-            this.target = target; this.targetRadius = targetRadius; this.order = order; this.ease = ease;
-        }
-    }
+    /// <summary>How particles would travel to a target.</summary>
+    public class Mover { }
 }
 
 /// <summary>The look and motion of one burst, as Level sets them.</summary>

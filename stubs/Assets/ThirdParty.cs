@@ -6,19 +6,16 @@ namespace Cinemachine
 
 namespace Cdm
 {
-    /// <summary>Nothing of Cdm is called; this type only makes `using Cdm;` resolve.</summary>
     public static class CdmNamespace { }
 }
 
 namespace DTT.MinigameFramework
 {
-    /// <summary>Nothing of the minigame framework is called; this type only makes the `using` resolve.</summary>
     public static class MinigameFrameworkNamespace { }
 }
 
 namespace DTT.AnimationBehaviours
 {
-    /// <summary>Nothing of the animation behaviours is called; this type only makes the `using` resolve.</summary>
     public static class AnimationBehavioursNamespace { }
 }
 

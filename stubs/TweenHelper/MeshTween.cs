@@ -20,7 +20,6 @@ public class MeshTween
     private readonly List<Key> keys = new List<Key>();
     private Color? from, hold;
     private int slot, firstKey = 1, lastKey = int.MaxValue;
-    private string name;
     private float delay;
 
     public MeshTween(GameObject target) { this.target = target; }
@@ -35,8 +34,8 @@ public class MeshTween
         return this;
     }
 
-    /// <summary>The TweenHelper slot the sequence plays in (Kill(slot) stops it), and its name.</summary>
-    public MeshTween UniqueName(int slot, string name) { this.slot = slot; this.name = name; return this; }
+    /// <summary>The TweenHelper slot the sequence plays in (Kill(slot) stops it); the name is not kept.</summary>
+    public MeshTween UniqueName(int slot, string name) { this.slot = slot; return this; }
 
     /// <summary>Plays keys firstKey..lastKey once, no loop, starting from key firstKey - 1's colour.</summary>
     public MeshTween LoopNone(int firstKey, int lastKey) { this.firstKey = Math.Max(1, firstKey); this.lastKey = lastKey; return this; }
@@ -77,7 +76,7 @@ public class MeshTween
                 a = key.to;
             }
             set(end);
-        }, total, TweenHelper.Type.Manual, () => set(hold ?? end), false).UniqueName(slot, name);
+        }, total, TweenHelper.Type.Manual, () => set(hold ?? end), false);
     }
 
     private static Color Lerp(Color a, Color b, float k) =>

@@ -24,7 +24,6 @@ public struct color
     }
 
     public static color white => new color(255, 255);
-    public static color black => new color(0, 255);
 
     /// <summary>The same colour as Unity's Color, 0..1 a channel.</summary>
     public Color toFloat => new Color(r / 255f, g / 255f, b / 255f, a / 255f);
@@ -32,7 +31,7 @@ public struct color
     public static implicit operator Color(color c) => c.toFloat;
 }
 
-public enum curve { linear, easeInSine, easeOutSine, easeInOutSine, easeInQuad, easeOutQuad, easeInOutQuad, easeInCubic, easeOutCubic, easeInOutCubic, easeInExpo, easeOutExpo, easeInOutExpo, easeOutBack }
+public enum curve { easeInOutSine, easeInExpo, easeOutExpo }
 
 /// <summary>
 /// Runs tweens in numbered slots on its GameObject. Each frame (while the object is active) a slot
@@ -50,7 +49,6 @@ public class TweenHelper : MonoBehaviour
         public Action onComplete;
         public float duration, elapsed;
         public bool loop;
-        public string name;
     }
 
     private readonly Dictionary<int, Slot> slots = new Dictionary<int, Slot>();
@@ -72,15 +70,8 @@ public class TweenHelper : MonoBehaviour
     /// <summary>Stops the slot's tween where it is; the same as Remove.</summary>
     public TweenHelper Kill(int slot) => Remove(slot);
 
-    /// <summary>Names the slot's tween (for reading it back with NameOf).</summary>
-    public TweenHelper UniqueName(int slot, string name)
-    {
-        if (slots.TryGetValue(slot, out var s)) s.name = name;
-        return this;
-    }
-
-    public bool IsPlaying(int slot) => slots.ContainsKey(slot);
-    public string NameOf(int slot) => slots.TryGetValue(slot, out var s) ? s.name : null;
+    /// <summary>Names the slot's tween; nothing reads the name here.</summary>
+    public TweenHelper UniqueName(int slot, string name) => this;
 
     private void Update()
     {
@@ -109,23 +100,11 @@ public class TweenHelper : MonoBehaviour
     {
         if (t <= 0f) return 0f;
         if (t >= 1f) return 1f;
-        const float PI = MathF.PI;
         switch (c)
         {
-            case curve.easeInSine: return 1f - MathF.Cos(t * PI / 2f);
-            case curve.easeOutSine: return MathF.Sin(t * PI / 2f);
-            case curve.easeInOutSine: return (1f - MathF.Cos(PI * t)) / 2f;
-            case curve.easeInQuad: return t * t;
-            case curve.easeOutQuad: return 1f - (1f - t) * (1f - t);
-            case curve.easeInOutQuad: return t < 0.5f ? 2f * t * t : 1f - MathF.Pow(2f - 2f * t, 2f) / 2f;
-            case curve.easeInCubic: return t * t * t;
-            case curve.easeOutCubic: return 1f - MathF.Pow(1f - t, 3f);
-            case curve.easeInOutCubic: return t < 0.5f ? 4f * t * t * t : 1f - MathF.Pow(2f - 2f * t, 3f) / 2f;
+            case curve.easeInOutSine: return (1f - MathF.Cos(MathF.PI * t)) / 2f;
             case curve.easeInExpo: return MathF.Pow(2f, 10f * t - 10f);
-            case curve.easeOutExpo: return 1f - MathF.Pow(2f, -10f * t);
-            case curve.easeInOutExpo: return t < 0.5f ? MathF.Pow(2f, 20f * t - 10f) / 2f : (2f - MathF.Pow(2f, 10f - 20f * t)) / 2f;
-            case curve.easeOutBack: return 1f + 2.70158f * MathF.Pow(t - 1f, 3f) + 1.70158f * MathF.Pow(t - 1f, 2f);
-            default: return t;   // linear
+            default: return 1f - MathF.Pow(2f, -10f * t);   // easeOutExpo
         }
     }
 }
@@ -137,9 +116,6 @@ public static class TweenHelperExtensions
         T found = gameObject.GetComponent<T>();
         return found != null ? found : gameObject.AddComponent<T>();
     }
-
-    public static T GetOrAddComponent<T>(this Component component) where T : Component
-        => component.gameObject.GetOrAddComponent<T>();
 
     /// <summary>Starts a colour sequence on this object (see MeshTween); nothing runs until Play().</summary>
     public static MeshTween OnMesh(this GameObject gameObject) => new MeshTween(gameObject);

@@ -2,38 +2,14 @@
 namespace UnityEngine.EventSystems
 {
     /// <summary>The scene's event system; nothing is dispatched, it only exists to be referenced.</summary>
-    public class EventSystem : MonoBehaviour
-    {
-        public static EventSystem current { get; set; }
-    }
-
-    public abstract class AbstractEventData
-    {
-        public bool used { get; private set; }
-        public virtual void Use() => used = true;
-        public virtual void Reset() => used = false;
-    }
-
-    public class BaseEventData : AbstractEventData
-    {
-        public BaseEventData(EventSystem eventSystem) { }
-        public GameObject selectedObject { get; set; }
-    }
+    public class EventSystem : MonoBehaviour { }
 
     /// <summary>One pointer (mouse or finger) event, in screen pixels.</summary>
-    public class PointerEventData : BaseEventData
+    public class PointerEventData
     {
-        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
+        public PointerEventData(EventSystem eventSystem) { }
 
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
-
-        public int pointerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 delta { get; set; }
-        public Vector2 pressPosition { get; set; }
-        public InputButton button { get; set; }
-        public int clickCount { get; set; }
-        public bool dragging { get; set; }
     }
 
     public interface IEventSystemHandler { }

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.InputSystem
 {
-    public enum InputActionType { Value, Button, PassThrough }
-
-    public enum InputActionPhase { Disabled, Waiting, Started, Performed, Canceled }
+    public enum InputActionType { PassThrough }
 
     /// <summary>A named action; its callbacks run when the host presses or releases it (see InputSystem).</summary>
     public class InputAction
@@ -15,71 +13,35 @@ namespace UnityEngine.InputSystem
             string interactions = null, string processors = null, string expectedControlType = null)
         {
             this.name = name;
-            this.type = type;
-            this.expectedControlType = expectedControlType;
         }
 
         public string name { get; }
-        public InputActionType type { get; }
-        public string expectedControlType { get; }
-        public bool enabled { get; private set; }
-        public InputActionPhase phase { get; private set; } = InputActionPhase.Disabled;
 
         public event Action<CallbackContext> started;
-        public event Action<CallbackContext> performed;
         public event Action<CallbackContext> canceled;
 
-        private object value;
+        internal bool m_enabled;
 
         public void Enable()
         {
-            if (enabled) return;
-            enabled = true;
-            phase = InputActionPhase.Waiting;
+            if (m_enabled) return;
+            m_enabled = true;
             InputSystem.Live().Add(this);
         }
 
-        public void Disable()
+        /// <summary>A press calls started with the value; a release calls canceled with no value.</summary>
+        internal void Fire(bool press, object value)
         {
-            if (!enabled) return;
-            enabled = false;
-            phase = InputActionPhase.Disabled;
-            value = null;
-            InputSystem.enabledActions.Remove(this);
+            if (press) started?.Invoke(new CallbackContext(value));
+            else canceled?.Invoke(new CallbackContext(null));
         }
 
-        public TValue ReadValue<TValue>() where TValue : struct => value is TValue v ? v : default;
-
-        internal void Fire(InputActionPhase newPhase, object newValue)
-        {
-            phase = newPhase;
-            value = newValue;
-            var ctx = new CallbackContext(this, newPhase, newValue);
-            switch (newPhase)
-            {
-                case InputActionPhase.Started: started?.Invoke(ctx); break;
-                case InputActionPhase.Performed: performed?.Invoke(ctx); break;
-                case InputActionPhase.Canceled: canceled?.Invoke(ctx); phase = InputActionPhase.Waiting; value = null; break;
-            }
-        }
-
-        /// <summary>What a callback receives: the action, the phase and the value at that moment.</summary>
+        /// <summary>What a callback receives: the value at that moment.</summary>
         public struct CallbackContext
         {
             private readonly object value;
 
-            internal CallbackContext(InputAction action, InputActionPhase phase, object value)
-            {
-                this.action = action;
-                this.phase = phase;
-                this.value = value;
-            }
-
-            public InputAction action { get; }
-            public InputActionPhase phase { get; }
-            public bool started => phase == InputActionPhase.Started;
-            public bool performed => phase == InputActionPhase.Performed;
-            public bool canceled => phase == InputActionPhase.Canceled;
+            internal CallbackContext(object value) { this.value = value; }
 
             /// <summary>The pressed value, or default when none or of another type.</summary>
             public TValue ReadValue<TValue>() where TValue : struct => value is TValue v ? v : default;
@@ -103,32 +65,23 @@ namespace UnityEngine.InputSystem
         {
             if (sceneMarker == null)
             {
-                DisableAll();
+                foreach (var action in enabledActions) action.m_enabled = false;
+                enabledActions.Clear();
                 sceneMarker = new GameObject("~InputSystem");
             }
             return enabledActions;
         }
 
-        /// <summary>Fires started, then performed, with the value on every enabled action of that name.</summary>
+        /// <summary>Fires started with the value on every enabled action of that name.</summary>
         public static void Press(string actionName, object value)
         {
-            foreach (var action in Named(actionName))
-            {
-                action.Fire(InputActionPhase.Started, value);
-                action.Fire(InputActionPhase.Performed, value);
-            }
+            foreach (var action in Named(actionName)) action.Fire(true, value);
         }
 
         /// <summary>Fires canceled on every enabled action of that name.</summary>
         public static void Release(string actionName)
         {
-            foreach (var action in Named(actionName)) action.Fire(InputActionPhase.Canceled, null);
-        }
-
-        /// <summary>Disables every enabled action, e.g. between tests.</summary>
-        public static void DisableAll()
-        {
-            foreach (var action in enabledActions.ToArray()) action.Disable();
+            foreach (var action in Named(actionName)) action.Fire(false, null);
         }
 
         private static InputAction[] Named(string actionName) =>

@@ -12,8 +12,8 @@ namespace UnityEngine
     /// re-created and its fields copied by Unity's serialization rule (public or [SerializeField],
     /// not static/readonly/[NonSerialized], of a serializable type; types of this stand-in assembly copy
     /// all their own fields). References to objects inside the hierarchy are remapped to their clones,
-    /// also inside arrays, List&lt;T&gt;,
-    /// Dictionary and [Serializable] classes (which are copied, not shared). Awake/OnEnable run once the whole clone exists.
+    /// also inside arrays, List&lt;T&gt;
+    /// and [Serializable] classes (which are copied, not shared). Awake/OnEnable run once the whole clone exists.
     /// </summary>
     internal static class Cloner
     {
@@ -24,14 +24,7 @@ namespace UnityEngine
         internal static Object Clone(Object original, Transform parent, bool worldPositionStays, Vector3? position, Quaternion? rotation)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            if (source is null)
-            {
-                // An asset-like object (Material, Mesh, ScriptableObject...): a field-by-field copy.
-                Object copy = original.ShallowCopy();
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
+            GameObject source = original as GameObject ?? ((Component)original).gameObject;
 
             var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject root = CloneTree(source, map);
@@ -68,7 +61,6 @@ namespace UnityEngine
             ct.m_localScale = st.m_localScale;
             map[source] = clone;
             map[st] = ct;
-            if (st is RectTransform) CopyFields(st, ct, map, 0);
             foreach (Component c in source.m_components)
             {
                 if (c is Transform) continue;
@@ -135,10 +127,6 @@ namespace UnityEngine
                     Array newArray = Array.CreateInstance(element, array.Length);
                     for (int i = 0; i < array.Length; i++) newArray.SetValue(Remap(array.GetValue(i), map, depth), i);
                     return newArray;
-                case IDictionary dict when value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(Dictionary<,>):
-                    var newDict = (IDictionary)Activator.CreateInstance(value.GetType());
-                    foreach (DictionaryEntry e in dict) newDict[Remap(e.Key, map, depth)] = Remap(e.Value, map, depth);
-                    return newDict;
                 case IList list when value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>):
                     var newList = (IList)Activator.CreateInstance(value.GetType());
                     foreach (object x in list) newList.Add(Remap(x, map, depth));

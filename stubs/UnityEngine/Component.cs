@@ -29,12 +29,8 @@ namespace UnityEngine
         internal virtual bool EnabledFlag => true;
 
         public T GetComponent<T>() => m_gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => m_gameObject.GetComponent(type);
-        public T[] GetComponents<T>() => m_gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>(bool includeInactive = false) => m_gameObject.GetComponentInParent<T>(includeInactive);
-        public void SendMessage(string methodName, object value = null) => m_gameObject.SendMessage(methodName, value);
     }
 
     public class Behaviour : Component
@@ -77,15 +73,10 @@ namespace UnityEngine
             return c;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine is not null && routine.m_owner == this) routine.Stop();
-        }
-
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in EngineLoop.coroutines)
-                if (c.m_owner == this) c.Stop();
+                if (c.m_owner == this) c.m_done = true;
         }
     }
 }

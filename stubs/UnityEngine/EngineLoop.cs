@@ -1,6 +1,5 @@
 // Stand-in for Unity's player loop (Unity is not here): EngineLoop is this stand-in's own host API; Lifecycle and Messages drive the engine messages.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -8,16 +7,14 @@ namespace UnityEngine
 {
     /// <summary>
     /// The host's frame loop (not a Unity type). Each frame: frameCount and time advance, pending Start,
-    /// FixedUpdate, Rigidbody integration, Update, coroutines, LateUpdate, end-of-frame coroutines,
-    /// then the destroys that are due.
+    /// FixedUpdate, Rigidbody integration, Update, coroutines, LateUpdate, then the destroys that are due.
     /// </summary>
     public static class EngineLoop
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();   // live, in creation order
         internal static readonly List<Transform> roots = new List<Transform>();       // root objects, in sibling order
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        private static readonly List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
-        internal static bool inFrame, inEndOfFrame;
+        private static readonly List<Object> pendingDestroys = new List<Object>();
 
         public static void Step(int frames = 1)
         {
@@ -47,49 +44,35 @@ namespace UnityEngine
             roots.Clear();
             coroutines.Clear();
             pendingDestroys.Clear();
-            inFrame = inEndOfFrame = false;
             Time.Reset();
-            Screen.Reset();
             Camera.s_main = null;
-            Application.isQuitting = false;
         }
 
-        internal static void QueueDestroy(Object obj, float when) => pendingDestroys.Add(new KeyValuePair<Object, float>(obj, when));
+        internal static void QueueDestroy(Object obj) => pendingDestroys.Add(obj);
 
         private static void Frame()
         {
-            inFrame = true;
-            try
-            {
-                Time.frameCount++;
-                Time.time += Time.deltaTime;
+            Time.frameCount++;
+            Time.time += Time.deltaTime;
 
-                var live = new List<Component>();
-                foreach (GameObject go in objects) live.AddRange(go.m_components);
-                Component[] snapshot = live.ToArray();
+            var live = new List<Component>();
+            foreach (GameObject go in objects) live.AddRange(go.m_components);
+            Component[] snapshot = live.ToArray();
 
-                foreach (Component c in snapshot)
-                {
-                    if (!Runnable(c) || c.m_started) continue;
-                    c.m_started = true;
-                    if (Messages.Send(c, "Start") is IEnumerator routine && c is MonoBehaviour mb && Runnable(c))
-                        mb.StartCoroutine(routine);
-                }
-                Broadcast(snapshot, "FixedUpdate");
-                foreach (Component c in snapshot)
-                    if (c is Rigidbody body && !body.m_destroyed && body.gameObject.activeInHierarchy)
-                        body.Integrate(Time.fixedDeltaTime);
-                Broadcast(snapshot, "Update");
-                RunCoroutines(false);
-                Broadcast(snapshot, "LateUpdate");
-                inEndOfFrame = true;
-                RunCoroutines(true);
-                RunDestroys();
-            }
-            finally
+            foreach (Component c in snapshot)
             {
-                inFrame = inEndOfFrame = false;
+                if (!Runnable(c) || c.m_started) continue;
+                c.m_started = true;
+                Messages.Send(c, "Start");
             }
+            Broadcast(snapshot, "FixedUpdate");
+            foreach (Component c in snapshot)
+                if (c is Rigidbody body && !body.m_destroyed && body.gameObject.activeInHierarchy)
+                    body.Integrate(Time.deltaTime);
+            Broadcast(snapshot, "Update");
+            RunCoroutines();
+            Broadcast(snapshot, "LateUpdate");
+            RunDestroys();
         }
 
         private static bool Runnable(Component c) => !c.m_destroyed && c.m_enabledLive;
@@ -100,22 +83,21 @@ namespace UnityEngine
                 if (c.m_started && Runnable(c)) Messages.Send(c, message);
         }
 
-        private static void RunCoroutines(bool endOfFramePhase)
+        private static void RunCoroutines()
         {
             foreach (Coroutine c in coroutines.ToArray())
-                if (c.Ready(endOfFramePhase)) c.Advance();
+                if (c.Ready()) c.Advance();
             coroutines.RemoveAll(c => c.m_done);
         }
 
         private static void RunDestroys()
         {
             // Destroys queued by OnDestroy/OnDisable during this pass are handled in the same pass.
-            for (int guard = 0; guard < 100; guard++)
+            for (int guard = 0; guard < 100 && pendingDestroys.Count > 0; guard++)
             {
-                var due = pendingDestroys.FindAll(p => p.Value <= Time.time + 1e-5f);
-                if (due.Count == 0) return;
-                pendingDestroys.RemoveAll(p => p.Value <= Time.time + 1e-5f);
-                foreach (var p in due) Object.DestroyNow(p.Key);
+                Object[] due = pendingDestroys.ToArray();
+                pendingDestroys.Clear();
+                foreach (Object o in due) Object.DestroyNow(o);
             }
         }
     }

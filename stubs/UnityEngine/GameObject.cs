@@ -12,7 +12,6 @@ namespace UnityEngine
         internal bool m_activeSelf = true;
         private string m_tag = "Untagged";
 
-        public GameObject() : this("New Game Object", false) { }
         public GameObject(string name) : this(name, false) { }
 
         public GameObject(string name, params Type[] components) : this(name, Array.IndexOf(components, typeof(RectTransform)) >= 0)
@@ -62,12 +61,9 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
-        /// <summary>Adds the component (and the ones its RequireComponent attributes name); Awake and OnEnable run at once if active.</summary>
+        /// <summary>Adds the component; Awake and OnEnable run at once if active.</summary>
         public Component AddComponent(Type componentType)
         {
-            foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && GetComponent(t) is null) AddComponent(t);
             Component c = Attach(componentType);
             if (activeInHierarchy) Lifecycle.Wake(c);
             return c;
@@ -89,21 +85,6 @@ namespace UnityEngine
             return default;
         }
 
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in m_components)
-                if (type.IsInstanceOfType(c)) return c;
-            return null;
-        }
-
-        public T[] GetComponents<T>()
-        {
-            var list = new List<T>();
-            foreach (Component c in m_components)
-                if (c is T t) list.Add(t);
-            return list.ToArray();
-        }
-
         public T GetComponentInChildren<T>(bool includeInactive = false)
         {
             T[] all = GetComponentsInChildren<T>(includeInactive);
@@ -123,17 +104,6 @@ namespace UnityEngine
                     if (c is T t) list.Add(t);
             }
             return list.ToArray();
-        }
-
-        public T GetComponentInParent<T>(bool includeInactive = false)
-        {
-            for (Transform t = m_transform; t is not null; t = t.m_parent)
-            {
-                if (!includeInactive && !t.gameObject.activeInHierarchy) continue;
-                T found = t.gameObject.GetComponent<T>();
-                if (found != null) return found;
-            }
-            return default;
         }
 
         /// <summary>Calls the named method (any access, 0 or 1 parameter) on every component that has it.</summary>

@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine's Object (Unity is not here): names, ids, Unity-style null checks, Instantiate, Destroy and Find.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -15,16 +14,7 @@ namespace UnityEngine
         internal virtual string GetName() => m_name;
         internal virtual void SetName(string value) => m_name = value;
 
-        public int GetInstanceID() => m_id;
-
-        internal virtual Object ShallowCopy()
-        {
-            Object copy = (Object)MemberwiseClone();
-            copy.m_id = --s_nextId;
-            return copy;
-        }
-
-        // ---- Unity's null: a destroyed object compares equal to null and is false as a bool.
+        // ---- Unity's null: a destroyed object compares equal to null.
 
         private static bool IsNull(Object o) => o is null || o.m_destroyed;
 
@@ -36,7 +26,6 @@ namespace UnityEngine
         }
 
         public static bool operator !=(Object x, Object y) => !(x == y);
-        public static implicit operator bool(Object exists) => !IsNull(exists);
 
         public override bool Equals(object other) => other is Object o ? this == o : other is null && m_destroyed;
         public override int GetHashCode() => m_id;
@@ -44,39 +33,20 @@ namespace UnityEngine
 
         // ---- Instantiate
 
-        public static Object Instantiate(Object original) => Cloner.Clone(original, null, true, null, null);
-        public static Object Instantiate(Object original, Transform parent) => Cloner.Clone(original, parent, false, null, null);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace)
-            => Cloner.Clone(original, parent, instantiateInWorldSpace, null, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-            => Cloner.Clone(original, null, true, position, rotation);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-            => Cloner.Clone(original, parent, true, position, rotation);
-
-        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object
-            => (T)Instantiate((Object)original, parent, worldPositionStays);
+        public static T Instantiate<T>(T original) where T : Object => (T)Cloner.Clone(original, null, true, null, null);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Cloner.Clone(original, parent, false, null, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-            => (T)Instantiate((Object)original, position, rotation);
+            => (T)Cloner.Clone(original, null, true, position, rotation);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
-            => (T)Instantiate((Object)original, position, rotation, parent);
+            => (T)Cloner.Clone(original, parent, true, position, rotation);
 
         // ---- Destroy
 
         /// <summary>Destroys the object at the end of the current frame (or of the next one, if called between frames).</summary>
-        public static void Destroy(Object obj) => Destroy(obj, 0f);
-
-        public static void Destroy(Object obj, float t)
+        public static void Destroy(Object obj)
         {
-            if (IsNull(obj)) return;
-            EngineLoop.QueueDestroy(obj, Time.time + Math.Max(0f, t));
+            if (!IsNull(obj)) EngineLoop.QueueDestroy(obj);
         }
-
-        public static void DestroyImmediate(Object obj) => DestroyNow(obj);
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => DestroyNow(obj);
-
-        public static void DontDestroyOnLoad(Object target) { }
 
         internal static void DestroyNow(Object obj)
         {
@@ -120,14 +90,6 @@ namespace UnityEngine
         }
 
         // ---- Find
-
-        public static T FindObjectOfType<T>() where T : Object => FindObjectOfType<T>(false);
-
-        public static T FindObjectOfType<T>(bool includeInactive) where T : Object
-        {
-            T[] found = FindObjectsOfType<T>(includeInactive);
-            return found.Length > 0 ? found[0] : null;
-        }
 
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType<T>(false);
 

@@ -1,10 +1,9 @@
 // Stand-in for UnityEngine's Transform and RectTransform (Unity is not here): the hierarchy and local/world TRS math.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform m_parent;
         internal readonly List<Transform> m_children = new List<Transform>();
@@ -14,7 +13,7 @@ namespace UnityEngine
 
         // ---- Hierarchy
 
-        public Transform parent { get => m_parent; set => SetParent(value, true); }
+        public Transform parent => m_parent;
         public void SetParent(Transform parent) => SetParent(parent, true);
 
         public void SetParent(Transform parent, bool worldPositionStays)
@@ -61,25 +60,8 @@ namespace UnityEngine
             }
         }
 
-        public int childCount => m_children.Count;
-
-        public Transform GetChild(int index)
-        {
-            if (index < 0 || index >= m_children.Count) throw new System.ArgumentOutOfRangeException(nameof(index), "Transform child out of bounds");
-            return m_children[index];
-        }
-
         /// <summary>Position among the parent's children, or among the root objects for a root.</summary>
         public int GetSiblingIndex() => Siblings.IndexOf(this);
-
-        public void SetSiblingIndex(int index)
-        {
-            List<Transform> list = Siblings;
-            list.Remove(this);
-            list.Insert(Mathf.Clamp(index, 0, list.Count), this);
-        }
-
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
 
         /// <summary>A direct child by name, or a path of names separated by '/'.</summary>
         public Transform Find(string n)
@@ -95,8 +77,6 @@ namespace UnityEngine
             }
             return current;
         }
-
-        public IEnumerator GetEnumerator() => m_children.ToArray().GetEnumerator();
 
         internal void CollectHierarchy(List<GameObject> into)
         {
@@ -124,12 +104,9 @@ namespace UnityEngine
 
         public Vector3 lossyScale => m_parent is null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
 
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 localEulerAngles { get => m_localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 
         public Vector3 forward => rotation * Vector3.forward;
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         public Vector3 TransformPoint(Vector3 p)
         {
@@ -143,39 +120,9 @@ namespace UnityEngine
             return Divide(Quaternion.Inverse(m_localRotation) * (inParent - m_localPosition), m_localScale);
         }
 
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
-
-        public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
-        public void LookAt(Vector3 worldPosition) => LookAt(worldPosition, Vector3.up);
-
-        public void LookAt(Vector3 worldPosition, Vector3 worldUp)
-        {
-            Vector3 dir = worldPosition - position;
-            if (dir.sqrMagnitude > 1e-12f) rotation = Quaternion.LookRotation(dir, worldUp);
-        }
-
         private static Vector3 Divide(Vector3 v, Vector3 s)
             => new Vector3(s.x == 0f ? 0f : v.x / s.x, s.y == 0f ? 0f : v.y / s.y, s.z == 0f ? 0f : v.z / s.z);
     }
 
-    /// <summary>A Transform with UI layout values; anchoredPosition is the local x/y here.</summary>
-    public sealed class RectTransform : Transform
-    {
-        private Vector2 m_sizeDelta = new Vector2(100f, 100f);
-        private Vector2 m_anchorMin = new Vector2(0.5f, 0.5f);
-        private Vector2 m_anchorMax = new Vector2(0.5f, 0.5f);
-        private Vector2 m_pivot = new Vector2(0.5f, 0.5f);
-
-        public Vector2 anchoredPosition
-        {
-            get => new Vector2(m_localPosition.x, m_localPosition.y);
-            set => m_localPosition = new Vector3(value.x, value.y, m_localPosition.z);
-        }
-
-        public Vector2 sizeDelta { get => m_sizeDelta; set => m_sizeDelta = value; }
-        public Vector2 anchorMin { get => m_anchorMin; set => m_anchorMin = value; }
-        public Vector2 anchorMax { get => m_anchorMax; set => m_anchorMax = value; }
-        public Vector2 pivot { get => m_pivot; set => m_pivot = value; }
-        public Rect rect => new Rect(-m_pivot.x * m_sizeDelta.x, -m_pivot.y * m_sizeDelta.y, m_sizeDelta.x, m_sizeDelta.y);
-    }
+    public sealed class RectTransform : Transform { }
 }

@@ -70,6 +70,10 @@ public class CoinTests : SceneTest
 		Assert.InRange(int.Parse(counter.text), 1, 29);
 		EngineLoop.Step(30);
 		Assert.Equal("0", counter.text);
+		this.scene.player.state.coins = 10;
+		this.scene.level.SellVitialNuggets(2, 3);
+		Assert.Equal(4, this.scene.player.state.coins);
+		Assert.Equal(2, CoinTests.Popups().FindAll(text => text == "<color=#f7d233>3</color>").Count);
 	}
 
 	[Fact]

@@ -57,6 +57,7 @@ public class PlayerTests : SceneTest
 		zone.Set("monument", this.scene.monument);
 		this.scene.Activate();
 		GameObject canvas = this.scene.monument.transform.Find("Canvas").gameObject;
+		canvas.SetActive(false);
 		Collider player = this.scene.player.GetComponent<Collider>();
 		zone.gameObject.SendMessage("OnTriggerEnter", player);
 		Assert.True(canvas.activeSelf);
