@@ -12,7 +12,7 @@ namespace Business
 
 		internal static int Coins()
 		{
-			return Main.cLevel.player.state.coins;
+			return SurvivalBear.UI.UserData.Instance.Coins;
 		}
 	}
 }

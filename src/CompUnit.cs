@@ -10,11 +10,11 @@ public class CompUnit : MonoBehaviour
 	{
 		get
 		{
-			return Main.cLevel.player.state.coins;
+			return SurvivalBear.UI.UserData.Instance.Coins;
 		}
 		set
 		{
-			Main.cLevel.player.state.coins = value;
+			SurvivalBear.UI.UserData.Instance.Coins = value;
 		}
 	}
 
