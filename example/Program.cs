@@ -25,7 +25,6 @@ internal static class Program
 			return 1;
 		}
 		Console.WriteLine("Level started at player level " + scene.player.state.level + " after frame " + Time.frameCount);
-		scene.player.state.coins += 10;
 		Console.WriteLine("Quitting with " + scene.player.state.coins + " coins");
 		Application.Quit();
 		return 0;

@@ -72,6 +72,7 @@ public class Core : MonoBehaviour
 	private void Start()
 	{
 		this.LoadData();
+		this.UpdateCoins();
 	}
 
 	// Token: 0x060003AB RID: 939 RVA: 0x0041316C File Offset: 0x0041316C

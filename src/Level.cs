@@ -108,14 +108,17 @@ public class Level : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Finds one tile per frame to spread the cost, then marks the level ready. Every slot up to
-	/// tileCount must already hold a tile, otherwise Find is called on null.
+	/// Finds one tile per frame to spread the cost, then marks the level ready. A slot that holds
+	/// no tile, such as one still for sale, is skipped.
 	/// </summary>
 	private IEnumerator FindFragments()
 	{
 		for (int i = 0; i < Level.tileCount; i++)
 		{
-			Level.tiles[i].Find();
+			if (Level.tiles[i] != null)
+			{
+				Level.tiles[i].Find();
+			}
 			yield return null;
 		}
 		this.isReady = true;

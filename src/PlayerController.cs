@@ -104,6 +104,7 @@ public class PlayerController : UnitController
         // expects it.
         pivot.localPosition = followOffset;
         camFollower.offset = followOffset;
+        camFollower.target = transform;
 
         pivotPosition = pivot.localPosition;
         // Both directions start equal, so the first blend in Move has a zero delta.

@@ -12,7 +12,7 @@ public class PlayerTests : SceneTest
 	}
 
 	[Fact]
-	public void AHeldTouchRunsTheUnlockedPlayerTowardItAndReleaseStopsIt()
+	public void AHeldTouchRunsTheUnlockedPlayerTowardItWithTheCameraAndReleaseStopsIt()
 	{
 		this.scene.Activate();
 		Assert.True(this.scene.Play());
@@ -27,6 +27,7 @@ public class PlayerTests : SceneTest
 		Assert.True(moved.magnitude > 0.5f);
 		Assert.True(Vector3.Dot(player.forward, moved.normalized) > 0.9f);
 		Assert.True(this.Playing("Running"));
+		Assert.Equal(moved + new Vector3(0f, 6f, -6f), this.scene.cameraFollow.transform.position);
 		InputSystem.Release("Touch");
 		EngineLoop.Step(2);
 		Vector3 stopped = player.position;

@@ -65,7 +65,7 @@ public class SaveTests : SceneTest
 	}
 
 	[Fact]
-	public void CoinsSavedOnQuitAreLoadedInTheNextRun()
+	public void CoinsSavedOnQuitAreLoadedAndShownInTheNextRun()
 	{
 		this.scene.Activate();
 		this.scene.player.state.coins = 42;
@@ -75,6 +75,8 @@ public class SaveTests : SceneTest
 		ExampleScene next = ExampleScene.Build();
 		next.Activate();
 		Assert.Equal(42, next.player.state.coins);
+		EngineLoop.Step(40);
+		Assert.Equal("42", next.mainUI.transform.Find("Coins").GetComponent<TMP_Text>().text);
 	}
 
 	[Fact]

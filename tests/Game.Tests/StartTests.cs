@@ -4,8 +4,11 @@ using Xunit;
 public class StartTests : SceneTest
 {
 	[Fact]
-	public void PlayFindsOneTileAFrameAndStartsTheLevel()
+	public void PlayFindsOneTileAFrameAndStartsTheLevelWithATileForSale()
 	{
+		MapTile forSale = ExampleScene.Child(ExampleScene.Child(this.scene.map, "Tile2"), "MapTile").AddComponent<MapTile>();
+		forSale.cost = 40;
+		forSale.unlockableId = 0;
 		this.scene.Activate();
 		string log = SceneTest.Output(delegate
 		{
