@@ -100,9 +100,9 @@ internal class DropNugget
 		Vector3 zero = Vector3.zero;
 		zero.x = (this.p2.x - this.p1.x) * num2 + this.p1.x;
 		zero.y = Mathf.LerpUnclamped(this.p1.y, this.p2.y, num2);
-		// The parabola peaks at the middle of the flight and dips y by up to 200 units, and the
-		// result is scaled by 1.5.
-		zero.y = Mathfx.Clerp(zero.y, zero.y - 200f, t) * 1.5f;
+		// The parabola peaks at the middle of the flight and dips y by up to 200 * 1.5 units; the
+		// flight still starts at p1 and ends at p2.
+		zero.y = Mathf.Lerp(zero.y, zero.y - 200f * 1.5f, t);
 		this.nugget.Image.transform.localPosition = zero;
 		// The image is destroyed when the flight ends, and running is cleared so later calls
 		// return false at once.

@@ -16,6 +16,11 @@ public class InputController
 		this.Player.Touch.Enable();
 	}
 
+	public void Disable()
+	{
+		this.Player.Touch.Disable();
+	}
+
 	public InputController.PlayerActions Player { get; }
 
 	internal static event Action track;

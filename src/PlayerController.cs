@@ -95,7 +95,7 @@ public class PlayerController : UnitController
 
         camFollower = Camera.main.transform.parent.GetComponent<CameraFollow>();
 
-        mainCamera = camFollower.GetComponent<Camera>();
+        mainCamera = camFollower.GetComponentInChildren<Camera>();
         // touchMask on the follower is a layer index, and the shift turns it into a mask. For
         // example, layer 5 gives 32.
         touchMask = 1 << camFollower.touchMask;
@@ -122,8 +122,8 @@ public class PlayerController : UnitController
     {
         base.OnEnable();
 
-        // A new InputController is created on every enable, and the touch handlers are detached
-        // again in OnDisable.
+        // A new InputController is created on every enable; OnDisable detaches the touch handlers
+        // and disables it again.
         InputController.track += OnTrack;
         input = new InputController();
         input.Enable();
@@ -135,6 +135,7 @@ public class PlayerController : UnitController
     {
         input.Player.Touch.started -= TouchOn;
         input.Player.Touch.canceled -= TouchOff;
+        input.Disable();
 
         InputController.track -= OnTrack;
         base.OnDisable();
@@ -183,7 +184,7 @@ public class PlayerController : UnitController
         float svelocity = 0;
         camRotation.x += movement.x * mouseSensitivity;
         // While stopped, the heading eases toward oldDirection instead of newDirection.
-        camRotation.x = Mathf.SmoothDampAngle(camRotation.x, Quaternion.Euler(stop ? oldDirection : newDirection).eulerAngles.y, ref svelocity, directionShiftTime, Mathf.Infinity, Time.smoothDeltaTime);
+        camRotation.x = Mathf.SmoothDampAngle(camRotation.x, Quaternion.LookRotation(stop ? oldDirection : newDirection).eulerAngles.y, ref svelocity, directionShiftTime, Mathf.Infinity, Time.smoothDeltaTime);
 
         camVelocity = Vector2.zero;
 

@@ -81,15 +81,15 @@ public class TouchDragger : MonoBehaviour, IDragHandler, IBeginDragHandler, IEnd
             pointerFinger.transform.position = pos;
 
             Vector2 direction = startPosition - pointerEventData;
-            // Vector3.Angle is unsigned, from 0 to 180, so left and right tilts give the same
-            // angle. A direction pointing straight down gives 180.
-            pointerFinger.transform.localEulerAngles = new Vector3(0, 0, Vector3.Angle(Vector2.up, direction));
+            // The signed angle tilts the finger left or right of up, from -180 to 180. A direction
+            // pointing straight down gives 180.
+            pointerFinger.transform.localEulerAngles = new Vector3(0, 0, Vector2.SignedAngle(Vector2.up, direction));
         }
     }
 
     public void OnBeginDrag(PointerEventData pointerEventData)
     {
-        startPosition = GetComponent<RectTransform>().localPosition;
+        startPosition = GetComponent<RectTransform>().position;
         isDragging = true;
         // The object is enlarged by 10% while dragging and restored in OnEndDrag.
         transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);

@@ -29,6 +29,13 @@ namespace UnityEngine.InputSystem
             InputSystem.Live().Add(this);
         }
 
+        public void Disable()
+        {
+            if (!m_enabled) return;
+            m_enabled = false;
+            InputSystem.Live().Remove(this);
+        }
+
         /// <summary>A press calls started with the value; a release calls canceled with no value.</summary>
         internal void Fire(bool press, object value)
         {

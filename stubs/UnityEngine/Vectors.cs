@@ -23,6 +23,10 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The angle from one to the other in degrees, positive counter-clockwise.</summary>
+        public static float SignedAngle(Vector2 from, Vector2 to) =>
+            from.x * to.y - from.y * to.x < 0f ? -Vector3.Angle(from, to) : Vector3.Angle(from, to);
+
         public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
         public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
         public static Vector2 operator /(Vector2 a, float d) => new Vector2(a.x / d, a.y / d);

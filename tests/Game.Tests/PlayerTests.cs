@@ -37,6 +37,18 @@ public class PlayerTests : SceneTest
 	}
 
 	[Fact]
+	public void ATouchStraightAheadRunsThePlayerAlongItsFacing()
+	{
+		this.scene.player.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+		this.scene.Activate();
+		Assert.True(this.scene.Play());
+		InputSystem.Press("Touch", new Vector2(Screen.width * 0.5f, Screen.height));
+		EngineLoop.Step(20);
+		Assert.True(this.scene.player.transform.position.x > 1f);
+		Assert.Equal(0f, this.scene.player.transform.position.z, 3);
+	}
+
+	[Fact]
 	public void TheCameraFollowsAYieldedTargetAndComesBackToThePlayer()
 	{
 		this.scene.Activate();
@@ -75,6 +87,9 @@ public class PlayerTests : SceneTest
 	public void TheFingerFollowsThePointerWhileDownAndHidesWhenUp()
 	{
 		TouchDragger dragger = new GameObject("Dragger", typeof(RectTransform)).AddComponent<TouchDragger>();
+		dragger.transform.SetParent(new GameObject("Canvas", typeof(RectTransform)).transform);
+		dragger.transform.parent.position = new Vector3(50f, 50f, 0f);
+		dragger.transform.localPosition = new Vector3(50f, 50f, 0f);
 		dragger.dragRef = new GameObject("DragRef");
 		dragger.dragRef.SetActive(false);
 		dragger.pointerFinger = new GameObject("Finger", typeof(RectTransform));
@@ -82,6 +97,7 @@ public class PlayerTests : SceneTest
 		finger.enabled = false;
 		PointerEventData pointer = new PointerEventData(null);
 		pointer.position = new Vector2(100f, 200f);
+		dragger.OnBeginDrag(pointer);
 		dragger.OnPointerDown(pointer);
 		EngineLoop.Step(1);
 		Assert.True(finger.enabled);
@@ -89,5 +105,6 @@ public class PlayerTests : SceneTest
 		dragger.OnPointerUp(pointer);
 		EngineLoop.Step(1);
 		Assert.False(finger.enabled);
+		Assert.Equal(180f, dragger.pointerFinger.transform.localEulerAngles.z, 2);
 	}
 }

@@ -109,5 +109,11 @@ public class ScreenTests : SceneTest
 		Assert.Equal(12, slice.uvs.Count);
 		Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 }, slice.triangles.ToArray());
 		Assert.Equal(new Vector3(0.5f, 0f, 0.5f), slice.vertices[0]);
+		Slice joinedAtBegin = new Slice { vertices = new List<Vector3>(), uvs = new List<Vector2>(), triangles = new List<int>(), topLines = new List<Line>(), polygons = new List<Polygon>() };
+		joinedAtBegin.AddLine(b, c);
+		joinedAtBegin.AddLine(b, a);
+		joinedAtBegin.AddLine(c, d);
+		joinedAtBegin.AddLine(d, a);
+		Assert.Equal(new List<Vector3> { a, b, c, d, a }, joinedAtBegin.BuildTop()[0]);
 	}
 }
