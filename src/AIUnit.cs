@@ -66,6 +66,6 @@ public class AIUnit : UnitController
 	internal void CalcSimulationTime(int level) { }
 	internal void GoToSleep(int level) { }
 	internal void WakeUp() { }
-	private void CollectCVirtualNuggets(int ct) { }
+	private void CollectVirtualNuggets(int ct) { }
 	private System.Collections.IEnumerator Land(UnityEngine.Vector3 pos) { return null; }
 }

@@ -134,7 +134,7 @@ public class Level : MonoBehaviour
 		return nugget;
 	}
 
-	internal void SellVitialNuggets(int nuggets, int value)
+	internal void SellVitalNuggets(int nuggets, int value)
 	{
 		// Returns early when there are no nuggets, so no coins are spent and no popups are shown.
 		if (nuggets == 0)
@@ -283,7 +283,7 @@ public class Level : MonoBehaviour
 		return coins - this.player.state.coins;
 	}
 
-	internal void ProcessFraments(Transform tile, Color color, List<Nugget> nuggets)
+	internal void ProcessFragments(Transform tile, Color color, List<Nugget> nuggets)
 	{
 		// The tile index comes from the grandparent's sibling position, matching the rule used in
 		// RegisterTile.

@@ -196,7 +196,7 @@ public class MapTile : UnlockableTile {
 	internal void Simulate(float deltaTime) {
 	}
 
-	internal void SimaulationLayerCompleted() {
+	internal void SimulationLayerCompleted() {
 	}
 
 	internal void GoToSleep() {

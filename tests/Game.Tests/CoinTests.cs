@@ -71,7 +71,7 @@ public class CoinTests : SceneTest
 		EngineLoop.Step(30);
 		Assert.Equal("0", counter.text);
 		this.scene.player.state.coins = 10;
-		this.scene.level.SellVitialNuggets(2, 3);
+		this.scene.level.SellVitalNuggets(2, 3);
 		Assert.Equal(4, this.scene.player.state.coins);
 		Assert.Equal(2, CoinTests.Popups().FindAll(text => text == "<color=#f7d233>3</color>").Count);
 	}

@@ -67,7 +67,7 @@ public class LevelTests : SceneTest
 		EngineLoop.Step(1);
 		Assert.Equal(5f, this.scene.tiles[0].playerDistance, 3);
 		Nugget nugget = this.scene.level.CreateNugget(Vector3.zero);
-		this.scene.level.ProcessFraments(this.scene.tiles[1].transform, Color.green, new List<Nugget> { nugget });
+		this.scene.level.ProcessFragments(this.scene.tiles[1].transform, Color.green, new List<Nugget> { nugget });
 		Assert.Contains(nugget, this.scene.tiles[1].treeList);
 		Assert.Same(this.scene.tiles[1], nugget.tile);
 		Assert.Equal(Color.green, nugget.GetComponent<MeshRenderer>().material.color);
