@@ -17,24 +17,24 @@ public class HireButton : MonoBehaviour
 	private void OnTriggerEnter(Collider other)
 	{
 		// Uses the root object, so a hit on any child collider of the player counts.
-		GameObject gameObject = other.transform.root.gameObject;
-		if (gameObject.CompareTag("Player"))
+		GameObject root = other.transform.root.gameObject;
+		if (root.CompareTag("Player"))
 		{
-			CompUnit component = gameObject.GetComponent<CompUnit>();
+			CompUnit compUnit = root.GetComponent<CompUnit>();
 			// The hire goes through only if the player can pay; either way the button is destroyed
 			// below, so it is single-use.
-			if (component.Coins >= this.cost)
+			if (compUnit.Coins >= this.cost)
 			{
-				component.Coins -= this.cost;
+				compUnit.Coins -= this.cost;
 				// Carried items are destroyed and the list is cleared as part of hiring, and the
 				// shown amount is refreshed afterwards.
-				for (int i = 0; i < component.things.Count; i++)
+				for (int i = 0; i < compUnit.things.Count; i++)
 				{
-					UnityEngine.Object.Destroy(component.things[i]);
+					UnityEngine.Object.Destroy(compUnit.things[i]);
 				}
-				component.things.Clear();
-				component.UpdateAmount();
-				Main.Create<CompUnit>(this.unit, gameObject.transform.position, 0f);
+				compUnit.things.Clear();
+				compUnit.UpdateAmount();
+				Main.Create<CompUnit>(this.unit, root.transform.position, 0f);
 				AudioManager.Play(Main.cLevel.mainUI.sfx.Recruit, 0L, 0L);
 			}
 			UnityEngine.Object.Destroy(base.gameObject);

@@ -358,7 +358,7 @@ public class Level : MonoBehaviour
 		Level.nuggets.Remove(nugget);
 		nugget.registered = false;
 		// The nugget's tile must be set before this call, or the removal throws.
-		nugget.tile.treeList.Remove(nugget);
+		nugget.tile.nuggetList.Remove(nugget);
 	}
 
 	internal static void RegisterTile(MapTile tile)

@@ -11,12 +11,12 @@ public class MainUI : MonoBehaviour
 	{
 		// The most recently woken instance becomes current and replaces any earlier one.
 		MainUI.current = this;
-		this.obj = new GameObject("MessagePool");
+		this.messagePoolRoot = new GameObject("MessagePool");
 		this.messagePool = new Pool<PopUpMessage>(this.messagePoolSize);
 		// Fills the pool up front so popups allocate nothing during play.
 		for (int i = 0; i < this.messagePoolSize; i++)
 		{
-			this.messagePool.Push(UnityEngine.Object.Instantiate<GameObject>(this.messagePrefab, this.obj.transform).GetComponent<PopUpMessage>());
+			this.messagePool.Push(UnityEngine.Object.Instantiate<GameObject>(this.messagePrefab, this.messagePoolRoot.transform).GetComponent<PopUpMessage>());
 		}
 		this.debugNeedle.gameObject.SetActive(false);
 	}
@@ -93,7 +93,7 @@ public class MainUI : MonoBehaviour
 	[Header("MainUI - Prefabs")]
 	private GameObject messagePrefab;
 
-	private GameObject obj;
+	private GameObject messagePoolRoot;
 
 	private Pool<PopUpMessage> messagePool;
 

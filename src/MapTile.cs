@@ -94,7 +94,7 @@ public class MapTile : UnlockableTile {
 	/// <summary>
 	/// The nuggets the tile holds.
 	/// </summary>
-	internal List<Nugget> treeList = new List<Nugget>();
+	internal List<Nugget> nuggetList = new List<Nugget>();
 
 	private bool                   enableLadder;
 	private PitMeshData            pitData;
@@ -137,12 +137,12 @@ public class MapTile : UnlockableTile {
 	/// Finds the nuggets the tile holds in its nugget container.
 	/// </summary>
 	internal void Find() {
-		treeList.Clear();
+		nuggetList.Clear();
 		if (nuggetContainer != null)
-			treeList.AddRange(nuggetContainer.GetComponentsInChildren<Nugget>());
-		foreach (Nugget nugget in treeList)
+			nuggetList.AddRange(nuggetContainer.GetComponentsInChildren<Nugget>());
+		foreach (Nugget nugget in nuggetList)
 			nugget.tile = this;
-		Debug.Log("Tile " + id + " found " + treeList.Count + " nuggets");
+		Debug.Log("Tile " + id + " found " + nuggetList.Count + " nuggets");
 	}
 
 	/// <summary>
@@ -163,7 +163,7 @@ public class MapTile : UnlockableTile {
 			if (nuggetRenderer != null)
 				nuggetRenderer.material.color = color;
 			nugget.tile = this;
-			treeList.Add(nugget);
+			nuggetList.Add(nugget);
 		}
 	}
 

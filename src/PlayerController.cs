@@ -51,7 +51,7 @@ public class PlayerController : UnitController
     private float boostSpeed;
     private Vector3 velocity;
     private Vector3 lastPosition;
-    private AnimationController manimator;
+    private AnimationController animationController;
     private RaceProgression raceProgression;
 
     private bool stop => IsLocked || IsDigging;
@@ -192,7 +192,7 @@ public class PlayerController : UnitController
 
         Magnetism(deltaTime);
 
-        bool old = move;
+        bool wasMoving = move;
         // Comparing against the previous value makes the animation and sound change only once per
         // start or stop.
         move = inputPressed && !stop;
@@ -201,7 +201,7 @@ public class PlayerController : UnitController
         float boost = IsBoosted ? 1 : 0;
         boostSpeed = Stats.Get(Enums.Stat.BoostValue).Get() + boost * 10;
 
-        if (move != old)
+        if (move != wasMoving)
         {
             if (move)
             {
@@ -220,8 +220,8 @@ public class PlayerController : UnitController
 
         rb.velocity = velocity;
 
-        manimator.VelocityX = velocity.x;
-        manimator.VelocityZ = velocity.z;
+        animationController.VelocityX = velocity.x;
+        animationController.VelocityZ = velocity.z;
 
         raceProgression.OnUpdate(deltaTime);
         Pivot();
@@ -248,7 +248,7 @@ public class PlayerController : UnitController
     {
         trans = transform;
         body = rb;
-        manimator = new AnimationController(animator);
+        animationController = new AnimationController(animator);
         raceProgression = new RaceProgression();
     }
 
@@ -291,7 +291,7 @@ public class PlayerController : UnitController
 
     private void PlayAnimation(AnimationController.Animations animation)
     {
-        manimator.Play(animation);
+        animationController.Play(animation);
     }
 
     /// <summary>

@@ -65,16 +65,16 @@ public class Purchasable : MonoBehaviour
     {
         int debt = tile.debt;
 
-        int ndebt = UserData.Instance.Coins;
+        int coins = UserData.Instance.Coins;
 
-        if (ndebt == 0)
+        if (coins == 0)
             return;
 
         // Having more coins than the debt pays the debt from them and unlocks the tile at once,
         // with no countdown.
-        if (debt < ndebt)
+        if (debt < coins)
         {
-            UserData.Instance.Coins = ndebt - debt;
+            UserData.Instance.Coins = coins - debt;
             tile.Pay(debt);
             tile.Unlock();
             gameObject.SetActive(false);
@@ -84,14 +84,12 @@ public class Purchasable : MonoBehaviour
         // All coins go toward the debt. With debt 50 and 20 coins, the counter runs from 50 to 30
         // over updateTime, and the tile unlocks at the end only if the debt reached zero.
         UserData.Instance.Coins = 0;
-        tile.Pay(ndebt);
-
-        var coins = BusinessController.Coins();
+        tile.Pay(coins);
 
         LeanTween.value(gameObject, 0f, 1f, updateTime).setOnUpdate((float t) =>
         {
 
-            price.text = (debt - Mathf.FloorToInt(ndebt * t)).ToString();
+            price.text = (debt - Mathf.FloorToInt(coins * t)).ToString();
 
             if (t >= 1f && tile.debt <= 0)
             {

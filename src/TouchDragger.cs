@@ -70,17 +70,17 @@ public class TouchDragger : MonoBehaviour, IDragHandler, IBeginDragHandler, IEnd
         catch { }
     }
 
-    public void UpdateTargetPos(Vector2 pointerEventData)
+    public void UpdateTargetPos(Vector2 screenPosition)
     {
         Vector3 pos;
         RectTransform rectTransform = GetComponent<RectTransform>();
         // Passing a null camera treats the rect as Screen Space Overlay. If no point maps, the
         // finger stays where it was.
-        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(rectTransform, pointerEventData, null, out pos))
+        if (RectTransformUtility.ScreenPointToWorldPointInRectangle(rectTransform, screenPosition, null, out pos))
         {
             pointerFinger.transform.position = pos;
 
-            Vector2 direction = startPosition - pointerEventData;
+            Vector2 direction = startPosition - screenPosition;
             // The signed angle tilts the finger left or right of up, from -180 to 180. A direction
             // pointing straight down gives 180.
             pointerFinger.transform.localEulerAngles = new Vector3(0, 0, Vector2.SignedAngle(Vector2.up, direction));

@@ -55,7 +55,7 @@ public class LevelTests : SceneTest
 		Assert.True(first.registered);
 		Level.UnregisterNugget(first);
 		Assert.False(first.registered);
-		Assert.DoesNotContain(first, tile.treeList);
+		Assert.DoesNotContain(first, tile.nuggetList);
 	}
 
 	[Fact]
@@ -68,7 +68,7 @@ public class LevelTests : SceneTest
 		Assert.Equal(5f, this.scene.tiles[0].playerDistance, 3);
 		Nugget nugget = this.scene.level.CreateNugget(Vector3.zero);
 		this.scene.level.ProcessFragments(this.scene.tiles[1].transform, Color.green, new List<Nugget> { nugget });
-		Assert.Contains(nugget, this.scene.tiles[1].treeList);
+		Assert.Contains(nugget, this.scene.tiles[1].nuggetList);
 		Assert.Same(this.scene.tiles[1], nugget.tile);
 		Assert.Equal(Color.green, nugget.GetComponent<MeshRenderer>().material.color);
 	}

@@ -19,7 +19,7 @@ public class StartTests : SceneTest
 		Assert.Contains("Tile 0 found 1 nuggets", log);
 		Assert.Contains("Tile 1 found 2 nuggets", log);
 		Assert.Same(this.scene.tiles[1], Level.FindTile(1));
-		Assert.Equal(2, this.scene.tiles[1].treeList.Count);
+		Assert.Equal(2, this.scene.tiles[1].nuggetList.Count);
 		Assert.Same(this.scene.level, Main.cLevel);
 	}
 
