@@ -54,10 +54,10 @@ public static class DataManager
 				}
 			}
 		}
-		catch (Exception value)
+		catch (Exception ex)
 		{
 			// Errors are logged and swallowed, so a failed save never interrupts gameplay.
-			Debug.LogError("Exception\n" + value);
+			Debug.LogError("Exception\n" + ex);
 		}
 	}
 
@@ -84,9 +84,9 @@ public static class DataManager
 				// reading or decompressing throws.
 				return;
 			}
-			catch (Exception value)
+			catch (Exception ex)
 			{
-				Debug.LogError("Exception\n" + value + "\nNo saved data found");
+				Debug.LogError("Exception\n" + ex + "\nNo saved data found");
 			}
 		}
 	}

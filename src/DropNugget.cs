@@ -82,12 +82,12 @@ internal class DropNugget
 		}
 		// Progress advances 1.5 per second, so a full flight from phase 0 takes about 0.67 s.
 		this.tm += deltaTime * 1.5f;
-		float num = this.tm;
-		// num is clamped to 1 and only used to detect the end, while tm wraps back below 1 to stay
-		// in the curve's range.
-		if (num > 1f)
+		float progress = this.tm;
+		// progress is clamped to 1 and only used to detect the end, while tm wraps back below 1 to
+		// stay in the curve's range.
+		if (progress > 1f)
 		{
-			num = 1f;
+			progress = 1f;
 		}
 		if (this.tm > 1f)
 		{
@@ -95,18 +95,18 @@ internal class DropNugget
 		}
 		// Squaring tm gives a slow start before the Sinerp ease; for example tm 0.5 gives an input
 		// of 0.25.
-		float num2 = Mathfx.Sinerp(0f, 1f, this.tm * this.tm);
-		float t = Mathfx.Parabola(num2, 0.5f);
-		Vector3 zero = Vector3.zero;
-		zero.x = (this.p2.x - this.p1.x) * num2 + this.p1.x;
-		zero.y = Mathf.LerpUnclamped(this.p1.y, this.p2.y, num2);
+		float eased = Mathfx.Sinerp(0f, 1f, this.tm * this.tm);
+		float t = Mathfx.Parabola(eased, 0.5f);
+		Vector3 position = Vector3.zero;
+		position.x = (this.p2.x - this.p1.x) * eased + this.p1.x;
+		position.y = Mathf.LerpUnclamped(this.p1.y, this.p2.y, eased);
 		// The parabola peaks at the middle of the flight and dips y by up to 200 * 1.5 units; the
 		// flight still starts at p1 and ends at p2.
-		zero.y = Mathf.Lerp(zero.y, zero.y - 200f * 1.5f, t);
-		this.nugget.Image.transform.localPosition = zero;
+		position.y = Mathf.Lerp(position.y, position.y - 200f * 1.5f, t);
+		this.nugget.Image.transform.localPosition = position;
 		// The image is destroyed when the flight ends, and running is cleared so later calls
 		// return false at once.
-		if (num >= 1f)
+		if (progress >= 1f)
 		{
 			UnityEngine.Object.Destroy(this.nugget.Image.gameObject);
 			this.running = false;

@@ -156,22 +156,22 @@ public class Level : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 vector = point;
+		Vector3 facing = point;
 		// Flattening onto the ground plane gives a horizontal facing; a point directly above the
 		// origin leaves a zero vector for LookRotation.
-		vector.y = 0f;
-		Quaternion rotation = Quaternion.LookRotation(vector);
-		Quaternion rotation2 = Quaternion.LookRotation(-vector, (position - point).normalized);
-		Quaternion rotation3 = Quaternion.LookRotation(vector, position.normalized);
-		int num = 0;
-		int num2 = 0;
+		facing.y = 0f;
+		Quaternion rotation = Quaternion.LookRotation(facing);
+		Quaternion awayRotation = Quaternion.LookRotation(-facing, (position - point).normalized);
+		Quaternion towardRotation = Quaternion.LookRotation(facing, position.normalized);
+		int collectedCount = 0;
+		int vitality = 0;
 		for (int i = 0; i < nuggets.Count; i++)
 		{
 			Nugget nugget = nuggets[i];
 			// A positive sell value turns the nugget into coins; zero or less collects it as
 			// vitality instead.
-			float num3 = this.player.SellValue(nugget.value);
-			if (num3 > 0f)
+			float sellValue = this.player.SellValue(nugget.value);
+			if (sellValue > 0f)
 			{
 				if (effects)
 				{
@@ -183,39 +183,39 @@ public class Level : MonoBehaviour
 				}
 				// Labels only a value of at least 10 or exactly 5; any other value gets no suffix
 				// and is shown in cyan.
-				string arg = (num3 >= 10f) ? "x10" : ((num3 == 5f) ? "x5" : "");
-				Color base_color = (num3 >= 10f) ? new Color(1f, 0.84f, 0f) : ((num3 == 5f) ? new Color(0.71f, 0.71f, 0.71f) : Color.cyan);
-				MainUI.current.PopupMessage(V.WorldToScreen(this.camera, Vector3.zero, -1), string.Format("<color=#ffff00>+{0}</color> {1}", num3, arg), base_color);
+				string suffix = (sellValue >= 10f) ? "x10" : ((sellValue == 5f) ? "x5" : "");
+				Color popupColor = (sellValue >= 10f) ? new Color(1f, 0.84f, 0f) : ((sellValue == 5f) ? new Color(0.71f, 0.71f, 0.71f) : Color.cyan);
+				MainUI.current.PopupMessage(V.WorldToScreen(this.camera, Vector3.zero, -1), string.Format("<color=#ffff00>+{0}</color> {1}", sellValue, suffix), popupColor);
 				// Truncates after every nugget, so fractional sell values are lost one at a time.
 				// For example, 2.5 earned twice gives 4, not 5.
-				this.earnedCoins = (int)(this.earnedCoins + num3);
+				this.earnedCoins = (int)(this.earnedCoins + sellValue);
 			}
 			else
 			{
-				// num counts only the collected nuggets and staggers their collect and particle
-				// timing by their order.
-				nugget.Collect(position, (float)num, true);
+				// collectedCount counts only the collected nuggets and staggers their collect and
+				// particle timing by their order.
+				nugget.Collect(position, collectedCount, true);
 				if (effects)
 				{
 					if (nugget.value == 0)
 					{
-						Quaternion rotation4;
+						Quaternion burstRotation;
 						// Zero-vitality nuggets pick one of two upward orientations at random so
 						// their bursts are not uniform.
 						if (UnityEngine.Random.value < 0.5f)
 						{
-							rotation4 = rotation2;
+							burstRotation = awayRotation;
 						}
 						else
 						{
-							rotation4 = rotation3;
+							burstRotation = towardRotation;
 						}
 						Particle.Emit(15, Particle.SuperNugget, nugget.transform, new ParticleSettings
 						{
 							lifetime = 0.5f,
 							baseSpeed = 18f,
 							randomSpeed = 15f,
-							rotation = rotation4,
+							rotation = burstRotation,
 							randomSpread = 20f,
 							pivotRadius = 0.35f,
 							springiness = 2f,
@@ -232,7 +232,7 @@ public class Level : MonoBehaviour
 							alignOffset = 90f,
 							scaleX = 2f,
 							layer = this.playerTile
-						}, Particle.MoveToRandomEase(new Vector3(0f, 0.25f, 0.25f), 0.2f, 0.7f, position, 0.25f, num, Particle.Ease.EaseOutSine));
+						}, Particle.MoveToRandomEase(new Vector3(0f, 0.25f, 0.25f), 0.2f, 0.7f, position, 0.25f, collectedCount, Particle.Ease.EaseOutSine));
 					}
 					else
 					{
@@ -262,15 +262,15 @@ public class Level : MonoBehaviour
 							alignOffset = 90f,
 							scaleX = 2f,
 							layer = this.playerTile
-						}, Particle.MoveToRandomEase(new Vector3(0f, 0.25f, 0.25f), 0.2f, 0.7f, position, 0.25f, num, Particle.Ease.EaseOutSine));
+						}, Particle.MoveToRandomEase(new Vector3(0f, 0.25f, 0.25f), 0.2f, 0.7f, position, 0.25f, collectedCount, Particle.Ease.EaseOutSine));
 					}
 				}
-				num++;
+				collectedCount++;
 			}
 			// Vitality from sold nuggets is added as well, not only from collected ones.
-			num2 += nugget.value;
+			vitality += nugget.value;
 		}
-		this.player.IncreaseVitality(num2);
+		this.player.IncreaseVitality(vitality);
 	}
 
 	internal int SpendCoins(int amount)
@@ -304,10 +304,10 @@ public class Level : MonoBehaviour
 		// list has it.
 		for (int j = 0; j < Level.tileCount; j++)
 		{
-			MapTile mapTile2 = Level.unlockable[j] as MapTile;
-			if (mapTile2 != null && mapTile2.id == id)
+			MapTile unlockableTile = Level.unlockable[j] as MapTile;
+			if (unlockableTile != null && unlockableTile.id == id)
 			{
-				return mapTile2;
+				return unlockableTile;
 			}
 		}
 		return null;

@@ -88,42 +88,42 @@ internal class Pool<T>
         var len = pool.Length;
         var inc = size;
 
-        var temp = new GameObject[len + inc];
+        var newPool = new GameObject[len + inc];
 
-        System.Array.Copy(pool, 0, temp, 0, len);
+        System.Array.Copy(pool, 0, newPool, 0, len);
 
-        var prtTemp = new T[len + inc];
+        var newCache = new T[len + inc];
 
-        System.Array.Copy(cache, 0, prtTemp, 0, len);
+        System.Array.Copy(cache, 0, newCache, 0, len);
 
         for (int i = 0; i < inc; i++)
         {
 
-            var ukn = UnityEngine.Object.Instantiate(prefab, new Vector3(0, -10000, 0), Quaternion.identity, poolRoot);
+            var instance = UnityEngine.Object.Instantiate(prefab, new Vector3(0, -10000, 0), Quaternion.identity, poolRoot);
 
-            ukn.name = name + "_" + (i + len);
+            instance.name = name + "_" + (i + len);
 
-            temp[i + len] = ukn;
+            newPool[i + len] = instance;
 
-            ukn.SetActive(false);
+            instance.SetActive(false);
 
-            prtTemp[i + len] = ukn.GetComponent<T>();
+            newCache[i + len] = instance.GetComponent<T>();
         }
 
-        pool = temp;
+        pool = newPool;
 
-        cache = prtTemp;
+        cache = newCache;
     }
 
     internal int CountActive()
     {
 
-        int r = 0;
+        int active = 0;
 
         for (int i = 0; i < pool.Length; i++)
             if (pool[i].activeSelf)
-                r++;
+                active++;
 
-        return r;
+        return active;
     }
 }
