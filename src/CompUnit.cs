@@ -23,7 +23,7 @@ public class CompUnit : MonoBehaviour
 	/// </summary>
 	internal void UpdateAmount()
 	{
-		MainUI.current.UpdateCoins((float)this.Coins, (float)this.Coins);
+		MainUI.current.UpdateCoins(this.Coins, this.Coins);
 	}
 
 	internal List<GameObject> things = new List<GameObject>();

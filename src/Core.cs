@@ -105,7 +105,7 @@ public class Core : MonoBehaviour
 	// Token: 0x060003B0 RID: 944 RVA: 0x004131C4 File Offset: 0x004131C4
 	internal void UpdateCoins()
 	{
-		float coins = (float)this.mainUI.saveData.Coins;
+		float coins = this.mainUI.saveData.Coins;
 		this.mainUI.UpdateCoins(coins, coins);
 	}
 

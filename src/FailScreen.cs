@@ -26,7 +26,7 @@ public class FailScreen : MonoBehaviour
 		{
 			// The text is placed at 60% of the screen height in screen space before it is shown,
 			// once the fade has finished.
-			this.txt.GetComponent<RectTransform>().position = new Vector3(this.txt.transform.position.x, (float)Screen.height * 0.6f, this.txt.transform.position.z);
+			this.txt.GetComponent<RectTransform>().position = new Vector3(this.txt.transform.position.x, Screen.height * 0.6f, this.txt.transform.position.z);
 			this.txt.SetActive(true);
 		});
 	}

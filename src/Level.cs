@@ -277,7 +277,7 @@ public class Level : MonoBehaviour
 	{
 		int coins = this.player.state.coins;
 		this.player.state.coins = Mathf.Max(0, this.player.state.coins - amount);
-		MainUI.current.UpdateCoins((float)coins, (float)this.player.state.coins);
+		MainUI.current.UpdateCoins(coins, this.player.state.coins);
 		// Returns the amount actually removed. For example, 30 coins with a request of 50 gives
 		// 30.
 		return coins - this.player.state.coins;
@@ -376,12 +376,11 @@ public class Level : MonoBehaviour
 
 	internal static void UnregisterTile(MapTile tile)
 	{
-		int id = tile.id;
 		// Unlockable tiles are cleared from the unlockable list by the unlockableId they were
 		// registered under.
 		if (!tile.IsUnlockable())
 		{
-			Level.tiles[id] = null;
+			Level.tiles[tile.id] = null;
 			return;
 		}
 		Level.unlockable[tile.unlockableId] = null;

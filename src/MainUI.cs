@@ -48,8 +48,7 @@ public class MainUI : MonoBehaviour
 		// When the pool is low the message is dropped rather than creating a new popup.
 		if (!this.messagePool.low)
 		{
-			PopUpMessage popUpMessage = this.messagePool.Pop();
-			popUpMessage.SetValue(new Vector2(pos.x, pos.y), txt, color);
+			this.messagePool.Pop().SetValue(new Vector2(pos.x, pos.y), txt, color);
 		}
 	}
 

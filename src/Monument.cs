@@ -139,8 +139,7 @@ public class Nugget : MonoBehaviour {
 
     internal float radius {
         get {
-            float r = default(float);
-            return r;
+            return default(float);
         }
     }
 

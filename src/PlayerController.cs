@@ -198,8 +198,7 @@ public class PlayerController : UnitController
         move = inputPressed && !stop;
 
         // Being boosted adds 10 on top of the BoostValue stat.
-        float boost = IsBoosted ? 1 : 0;
-        boostSpeed = Stats.Get(Enums.Stat.BoostValue).Get() + boost * 10;
+        boostSpeed = Stats.Get(Enums.Stat.BoostValue).Get() + (IsBoosted ? 10 : 0);
 
         if (move != wasMoving)
         {
@@ -230,8 +229,7 @@ public class PlayerController : UnitController
 
     internal List<Nugget> GetNuggets(int count)
     {
-        List<Nugget> nuggets = new List<Nugget>();
-        return nuggets;
+        return new List<Nugget>();
     }
 
     internal void YieldFocus(Transform tr)

@@ -100,7 +100,7 @@ internal class Polygon
 
         pointCount = lines.Count;
 
-        center /= (float)(count + 1);
+        center /= count + 1;
 
         return points;
     }

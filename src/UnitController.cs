@@ -302,9 +302,7 @@ public abstract class UnitController : Unlockable
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50956C", Offset = "0x50956C", VA = "0x50956C")]
     protected bool Move(float deltaTime, bool retry)
     {
-        bool a;
-        a = default(bool);
-        return a;
+        return default(bool);
     }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x600050A")]
@@ -313,9 +311,7 @@ public abstract class UnitController : Unlockable
     {
         delta = default(UnityEngine.Vector3);
         detector = default(UnityEngine.Vector3);
-        bool a;
-        a = default(bool);
-        return a;
+        return default(bool);
     }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x600050B")]
@@ -342,9 +338,7 @@ public abstract class UnitController : Unlockable
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50A978", Offset = "0x50A978", VA = "0x50A978", Slot = "7")]
     internal virtual bool CanCollectNugget()
     {
-        bool a;
-        a = default(bool);
-        return a;
+        return default(bool);
     }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000511")]
@@ -369,18 +363,14 @@ public abstract class UnitController : Unlockable
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50AD98", Offset = "0x50AD98", VA = "0x50AD98")]
     private float EndX(int num)
     {
-        float a;
-        a = default(float);
-        return a;
+        return default(float);
     }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000515")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0x50AF58", Offset = "0x50AF58", VA = "0x50AF58")]
     private float EndY(int num)
     {
-        float a;
-        a = default(float);
-        return a;
+        return default(float);
     }
     
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000516")]

@@ -13,7 +13,7 @@ internal static class V
 		Vector3 point = camera.WorldToScreenPoint(position);
 		if (depth >= 0)
 		{
-			point.z = (float)depth;
+			point.z = depth;
 		}
 		return point;
 	}
